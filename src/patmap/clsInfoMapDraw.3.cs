@@ -7,9 +7,6 @@ namespace patmap
     /// </summary>
     public partial class clsInfoMapDraw
     {
-        //情報マップ情報配列
-        private ST_INFO_MAP_DRAW[] _stInfoMapDrawArray;
-
         /// <summary>
         /// 情報マップ情報を取得
         /// </summary>

@@ -18,12 +18,6 @@ namespace patmap
 {
     public partial class clsInfoMapDraw
     {
-        ST_INFO_MAP_TABLE[] m_stTable = null;
-        ST_MAP_RANGE[] _stMapRange = null;
-        clsSqliteAccess _SqliteAccess = null;
-        ST_INFO_MAP_DRAW[] _stInfoMapDrawArray = null;
-        private Form1 _MainForm = null;
-
         //-----------------------------------------------------------------------
         // 表示レンジセット（レンジは20種類まで。それ以上になってもエエか…）
         // pAllMap == true なら選択都市の色指定が無効になる
