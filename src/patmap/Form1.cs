@@ -1904,6 +1904,12 @@ namespace patmap
 
         private void Form1_SizeChanged(object sender, EventArgs e)
         {
+            // Mono's auto scaling resizes the form inside InitializeComponent, before Form1_Load
+            // has made the map.
+            if (_Map == null)
+            {
+                return;
+            }
             // The world centre is kept across the resize, because ZoomToExtents below moves it.
             double centerX = _Map.Center.X;
             double centerY = _Map.Center.Y;

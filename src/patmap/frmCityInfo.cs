@@ -536,7 +536,7 @@ namespace patmap
             if (this.listViewCityInfo1.InvokeRequired)
             {
                 AddItemsTolistView_Callback sendData = new AddItemsTolistView_Callback(this.AddItemsTolistView);
-                this.Invoke(sendData, new object[] { pItem });
+                this.listViewCityInfo1.Invoke(sendData, new object[] { pItem });
             }
             else
             {
@@ -559,7 +559,8 @@ namespace patmap
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Normal completion shows the full bar. A cancel made through CancelThread closes the
-            // dialog instead.
+            // dialog instead, so the mode is cleared first for FormClosing to let it close.
+            this._ThreadMode = clsDefCommon.enmThreadMode.ENUM_THREAD_MODE_NONE;
             if (this._IsThreadCancel == false)
             {
                 this.toolStripProgressBar1.Value = this.toolStripProgressBar1.Maximum;
@@ -571,7 +572,6 @@ namespace patmap
                 Close();
             }
             _IsThreadCancel = false;
-            this._ThreadMode = clsDefCommon.enmThreadMode.ENUM_THREAD_MODE_NONE;
             // Ends the BeginUpdate from StartThread so that the list becomes visible.
             listViewCityInfo1.EndUpdate();
         }

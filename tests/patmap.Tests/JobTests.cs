@@ -1,0 +1,215 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using SharpMap;
+using SharpMap.Layers;
+using Xunit;
+
+namespace patmap.Tests
+{
+    /// <summary>One test a job, run through the main window as a user runs it.</summary>
+    public class JobTests
+    {
+        static Map MapOf(Form1 f) => Ui.Get<Map>(f, "_Map");
+        static double BaseZoom(Form1 f) => Ui.Get<double>(f, "_BaseZoom");
+        static string Text(Form1 f, string control) => Ui.Get<Control>(f, control).Text;
+
+        static int CountPixels(Image image, Func<Color, bool> match)
+        {
+            var bmp = (Bitmap)image;
+            int n = 0;
+            for (int x = 0; x < bmp.Width; x++)
+                for (int y = 0; y < bmp.Height; y++)
+                    if (match(bmp.GetPixel(x, y))) n++;
+            return n;
+        }
+
+        static int CountPixels(Image image, Color color) => CountPixels(image, c => c.ToArgb() == color.ToArgb());
+
+        static bool IsText(Color c) => c.R + c.G + c.B < 150 && c.G < 100;
+
+        static Image MapImage(Form1 f) => Ui.Get<PictureBox>(f, "picJapan").Image;
+
+        [Fact]
+        public void Start_ShowsTheMapWithNamesAndTheFifteenMainItems()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Assert.True(f.Visible);
+                Assert.Null(Ui.Open<frmSplashScreen>());
+                Assert.Equal(15, Ui.Get<ComboBox>(f, "cbbInfoMapDraw").Items.Count);
+                Assert.Equal("人口世帯(2005-2006)", Ui.Get<ComboBox>(f, "cbbInfoMapDraw").Items[0]);
+                Assert.Equal(3, MapOf(f).Layers.Count);
+                Assert.True(CountPixels(MapImage(f), Color.Green) > 0);
+                Assert.True(CountPixels(MapImage(f), IsText) > 0, "no municipality names");
+            });
+        }
+
+        static string[] Items(Form1 f, string combo) => Ui.Get<ComboBox>(f, combo).Items.Cast<object>().Select(o => o.ToString()).ToArray();
+
+        [Fact]
+        public void ChoosingAMunicipality_FillsAndNarrowsEachList()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Ui.Choose(f, "cbbKen", "北海道");
+                Assert.Equal(new[] { "未選択", "石狩支庁", "上川支庁", "宗谷支庁", "根室支庁" }, Items(f, "cbbShicho"));
+                Assert.Equal(new[] { "未選択", "市の区域", "-", "石狩郡", "上川郡" }, Items(f, "cbbGun"));
+                Assert.Contains("札幌市", Items(f, "cbbCity"));
+
+                Ui.Choose(f, "cbbShicho", "上川支庁");
+                Assert.Equal(new[] { "未選択", "市の区域", "-", "上川郡" }, Items(f, "cbbGun"));
+                Assert.Equal(new[] { "未選択", "旭川市", "鷹栖町", "東川町", "美瑛町" }, Items(f, "cbbCity"));
+
+                Ui.Choose(f, "cbbGun", "上川郡");
+                Assert.Equal(new[] { "未選択", "鷹栖町", "東川町", "美瑛町" }, Items(f, "cbbCity"));
+                Ui.Choose(f, "cbbGun", "市の区域");
+                Assert.Equal(new[] { "未選択", "旭川市" }, Items(f, "cbbCity"));
+            });
+        }
+
+        [Fact]
+        public void SelectOK_HighlightsThePrefectureAndZoomsToIt()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Ui.Get<CheckBox>(f, "chkAutoZoom").Checked = true;
+                Ui.Choose(f, "cbbKen", "東京都");
+                Ui.Click(f, "btnSelectOK_Click");
+                Assert.Equal(BaseZoom(f) / 16, MapOf(f).Zoom);
+                Assert.Equal(139.4788942343590, MapOf(f).Center.X);
+                Assert.True(CountPixels(MapImage(f), Color.Brown) > 0);
+
+                // An island municipality zooms to its own islands.
+                Ui.Choose(f, "cbbCity", "大島町");
+                Ui.Click(f, "btnSelectOK_Click");
+                Assert.Equal(BaseZoom(f) / 8, MapOf(f).Zoom);
+                Assert.Equal(33.7890254934693, MapOf(f).Center.Y);
+                Assert.True(CountPixels(MapImage(f), Color.Brown) > 0);
+            });
+        }
+
+        [Fact]
+        public void SelectOK_WarnsWhenNothingIsChosenOrATypedNameMatchesNothing()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Assert.StartsWith("注意:自治体が選択されていません", Ui.Message(() => Ui.Click(f, "btnSelectOK_Click")));
+                Ui.Choose(f, "cbbKen", "北海道");
+                Ui.Get<ComboBox>(f, "cbbCity").Text = "存在しない町";
+                Assert.StartsWith("注意:手入力された該当する市区町村がありません", Ui.Message(() => Ui.Click(f, "btnSelectOK_Click")));
+            });
+        }
+
+        [Fact]
+        public void ChoosingAStatistic_ListsItsSubItemsWithTheirExplanations()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Assert.StartsWith("注意:まず一つ上の統計リストボックスから大項目を選択してください",
+                                  Ui.Message(() => Ui.Call(f, "cbbInfoMapDrawSub_DropDown", f, EventArgs.Empty)));
+                Ui.Choose(f, "cbbInfoMapDraw", 1);
+                Assert.Equal(12, Items(f, "cbbInfoMapDrawSub").Length);
+                Assert.Equal("15歳未満人口比[％](2005)", Text(f, "cbbInfoMapDrawSub"));
+                var tips = Ui.Get<ToolTip>(f, "toolTip1");
+                Assert.StartsWith("総務省統計局", tips.GetToolTip(Ui.Get<ComboBox>(f, "cbbInfoMapDraw")));
+                Ui.Choose(f, "cbbInfoMapDrawSub", 2);
+                Assert.Equal("「人口総数」に対する「65歳以上人口」の割合", tips.GetToolTip(Ui.Get<ComboBox>(f, "cbbInfoMapDrawSub")));
+            });
+        }
+
+        static Label Legend(Form1 f, int row, int part) => Ui.Get<Label>(f, "lbl_Color" + row + "_" + part);
+
+        [Fact]
+        public void DrawMapInfo_ColoursTheMapByTheRangesAndFillsTheLegend()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Assert.StartsWith("注意:リストボックスから統計情報を選択してください", Ui.Message(() => Ui.Click(f, "button1_Click")));
+
+                Ui.Choose(f, "cbbInfoMapDraw", 0);
+                Ui.Click(f, "button1_Click");
+                Ui.Pump(300);
+                Assert.Equal("200000以上", Legend(f, 1, 2).Text);
+                Assert.Equal("100000～199999", Legend(f, 2, 2).Text);
+                Assert.Equal("999以下", Legend(f, 9, 2).Text);
+                Assert.Equal("不明/データ無し", Legend(f, 10, 2).Text);
+                Assert.Equal(Color.DarkRed, Legend(f, 1, 1).BackColor);
+                Assert.True(CountPixels(MapImage(f), Color.DarkRed) > 0);
+                Assert.Equal(0, CountPixels(MapImage(f), Color.Green));
+                Assert.True(f.Enabled);
+                Assert.False(Ui.Get<Form>(f, "_frmUpdating").Visible);
+                Ui.Click(f, "button1_Click");   // the 更新中 window comes and goes again
+                Ui.Pump(300);
+                Assert.True(f.Enabled);
+                Assert.False(Ui.Get<Form>(f, "_frmUpdating").Visible);
+
+                // Only the chosen area: the other prefectures keep the plain colour.
+                Ui.Get<CheckBox>(f, "chkMapAll").Checked = false;
+                Ui.Choose(f, "cbbKen", "北海道");
+                Ui.Click(f, "button1_Click");
+                var ranges = Ui.Get<ST_MAP_RANGE[]>(f.GetInfoMapDraw(), "_stMapRange");
+                string[] codes = string.Concat(ranges.Select(r => r._StrSelectCityCode)).TrimEnd(',').Split(',');
+                Assert.Contains("01204", codes);
+                Assert.All(codes, c => Assert.StartsWith("01", c));
+                Assert.True(CountPixels(MapImage(f), Color.Green) > 0);
+            });
+        }
+
+        [Fact]
+        public void ShowInfo_ListsTheNamesAndSumsTheValuesOfTheSelection()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Ui.Choose(f, "cbbKen", "北海道");
+                Ui.Choose(f, "cbbShicho", "上川支庁");
+                Ui.Choose(f, "cbbGun", "上川郡");
+                Ui.Click(f, "btnShowInfo_Click");
+                frmCityInfo info = Ui.Open<frmCityInfo>();
+                Ui.Until(() => Ui.Get<ToolStripStatusLabel>(info, "toolStripStatusLabel1").Text == "読み込み完了");
+
+                Assert.Equal("自治体情報：北海道上川支庁上川郡", info.Text);
+                var rows = Ui.Get<ListView>(info, "listViewCityInfo1").Items.Cast<ListViewItem>()
+                             .ToDictionary(r => r.Text, r => r.SubItems[1].Text);
+                Assert.Equal("上川郡", rows["所属郡名"]);
+                Assert.Equal("20,084", rows["人口世帯(2005-2006)=人口総数[人](2005)"]);   // 7109 + 5028 + 7947
+                Assert.False(Ui.Get<LinkLabel>(info, "lblLink").Visible);
+                info.Close();
+                Assert.True(info.IsDisposed);
+
+                // One town: its own page is linked.
+                Ui.Choose(f, "cbbCity", "鷹栖町");
+                Ui.Click(f, "btnShowInfo_Click");
+                info = Ui.Open<frmCityInfo>();
+                Ui.Until(() => Ui.Get<ToolStripStatusLabel>(info, "toolStripStatusLabel1").Text == "読み込み完了");
+                Assert.Equal("http://citystats.example/CITY/01/1452/1452_takasu_base.html", Ui.Get<string>(info, "_LinkURL"));
+            });
+        }
+
+        [Fact]
+        public void ShowInfo_WarnsWithoutAMunicipalityAndCloseCancelsALoad()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Assert.StartsWith("注意:自治体が選択されていません", Ui.Message(() => Ui.Click(f, "btnShowInfo_Click")));
+                Ui.Choose(f, "cbbKen", "東京都");
+                Assert.StartsWith("注意:都道府県のみの選択では情報表示できません", Ui.Message(() => Ui.Click(f, "btnShowInfo_Click")));
+
+                Ui.Choose(f, "cbbGun", "西多摩郡");
+                Ui.Click(f, "btnShowInfo_Click");
+                frmCityInfo info = Ui.Open<frmCityInfo>();
+                Ui.Click(info, "btnClose_Click");
+                Ui.Until(() => info.IsDisposed);
+            });
+        }
+    }
+}
