@@ -1403,6 +1403,8 @@ namespace patmap
         private void btnEnd_Click(object sender, EventArgs e)
         {
             //画面を閉じてアプリケーション終了
+            //(MonoのApplication.ExitはFormClosedを通知しないため、先に閉じて設定を保存する)
+            this.Close();
             Application.Exit();
         }
 

@@ -79,18 +79,12 @@ namespace patmap
         {
             pValues = new string[pColumns.Length];
 
-            long tCode;
-            if (!long.TryParse(pCityCode, out tCode))
-            {
-                return;
-            }
-
             string tSql = string.Format("SELECT {0} FROM 自治体テーブル WHERE CITY_CODE = @code",
                                         string.Join(",", pColumns));
             using (SQLiteConnection tConn = OpenConnection())
             using (SQLiteCommand tCmd = new SQLiteCommand(tSql, tConn))
             {
-                tCmd.Parameters.AddWithValue("@code", tCode);
+                tCmd.Parameters.AddWithValue("@code", pCityCode);
                 using (SQLiteDataReader tReader = tCmd.ExecuteReader())
                 {
                     if (tReader.Read())

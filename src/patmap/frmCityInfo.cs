@@ -376,9 +376,6 @@ namespace patmap
         /// <param name="pMode">THREAD Mode</param>
         private void StartThread(clsDefCommon.enmThreadMode pMode)
         {
-            // Paired with EndUpdate in RunWorkerCompleted, so the list repaints once when loading
-            // ends.
-            listViewCityInfo1.BeginUpdate();
             this._ThreadMode = pMode;
             _IsThreadCancel = false;
             backgroundWorker1.RunWorkerAsync();
@@ -572,8 +569,6 @@ namespace patmap
                 Close();
             }
             _IsThreadCancel = false;
-            // Ends the BeginUpdate from StartThread so that the list becomes visible.
-            listViewCityInfo1.EndUpdate();
         }
 
         private void btnClose_Click(object sender, EventArgs e)

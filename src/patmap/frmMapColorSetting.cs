@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.Windows.Forms;
 using ExTextBox;
 
@@ -68,10 +67,6 @@ namespace patmap
             this._TableIndex = pParent.GetCurrentSelectTableIndex();
             clsInfoMapDraw clsIMD = pParent.GetInfoMapDraw();
             this._DivNum = clsIMD.GetIsTableColDiv(this._TableIndex) ? clsIMD.GetTableColDiv(this._TableIndex) : 1;
-            if (this._DivNum < 1)
-            {
-                this._DivNum = 1;
-            }
 
             // 範囲の数だけ行を作成
             this._Rows = new List<RangeRow>();
@@ -194,17 +189,11 @@ namespace patmap
         private long TextToValue(NumericTextBox pText, long pOldValue)
         {
             double dblValue;
-            if (!double.TryParse(pText.Text, NumberStyles.Float, CultureInfo.CurrentCulture, out dblValue) &&
-                !double.TryParse(pText.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue))
+            if (!double.TryParse(pText.Text, out dblValue))
             {
                 return pOldValue;
             }
-            double dblScaled = Math.Round(dblValue * this._DivNum, MidpointRounding.AwayFromZero);
-            if (double.IsNaN(dblScaled) || dblScaled > long.MaxValue || dblScaled < long.MinValue)
-            {
-                return pOldValue;
-            }
-            return (long)dblScaled;
+            return (long)Math.Round(dblValue * this._DivNum, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

@@ -64,10 +64,6 @@ namespace patmap
         /// <param name="text">見出し文字列</param>
         public void SetDispColDefName(int column, string text)
         {
-            if (column < 0 || column >= this.listViewStatInfo.Columns.Count)
-            {
-                return;
-            }
             this.listViewStatInfo.Columns[column].Text = text;
 
             // 統計情報の列名をタイトルにも表示
@@ -99,14 +95,14 @@ namespace patmap
             this._clsSqliteAccess.GetListTableDBInfo(strSQL, out listStatInfo, CINT_NAME_COL_COUNT + 1);
 
             List<ListViewItem> items = new List<ListViewItem>();
-            int rowCount = (listStatInfo != null && listStatInfo.Length > CINT_NAME_COL_COUNT) ? listStatInfo[0].Count : 0;
+            int rowCount = listStatInfo[0].Count;
             for (int i = 0; i < rowCount; i++)
             {
                 // 自治体名: 該当しない名称('-')は除いて連結 例) 北海道石狩支庁札幌市中央区
                 StringBuilder sbName = new StringBuilder();
                 for (int j = 0; j < CINT_NAME_COL_COUNT; j++)
                 {
-                    string strPart = GetCell(listStatInfo[j], i);
+                    string strPart = listStatInfo[j][i];
                     if (strPart.Length > 0 && strPart != CSTR_NAME_NONE)
                     {
                         sbName.Append(strPart);
@@ -114,7 +110,7 @@ namespace patmap
                 }
 
                 ListViewItem item = new ListViewItem(sbName.ToString());
-                item.SubItems.Add(this.FormatValue(GetCell(listStatInfo[CINT_NAME_COL_COUNT], i)));
+                item.SubItems.Add(this.FormatValue(listStatInfo[CINT_NAME_COL_COUNT][i]));
                 items.Add(item);
             }
 
@@ -127,18 +123,6 @@ namespace patmap
         }
 
         /// <summary>
-        /// 列リストの指定行の文字列を返す(無ければ空文字)
-        /// </summary>
-        private static string GetCell(List<string> pList, int pRow)
-        {
-            if (pList == null || pRow >= pList.Count || pList[pRow] == null)
-            {
-                return "";
-            }
-            return pList[pRow];
-        }
-
-        /// <summary>
         /// 値の表示文字列を返す
         /// DBの値はそのままの値(除数で割らない)。除数 10 は小数1桁、それ以外の小数(100 等)は
         /// 小数2桁、1 は整数で表示。数値でない値('...'、'-' 等)や NULL はそのまま表示
@@ -148,8 +132,7 @@ namespace patmap
         private string FormatValue(string pValue)
         {
             double dblValue;
-            if (!double.TryParse(pValue, NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue) &&
-                !double.TryParse(pValue, NumberStyles.Float, CultureInfo.CurrentCulture, out dblValue))
+            if (!double.TryParse(pValue, NumberStyles.Float, CultureInfo.InvariantCulture, out dblValue))
             {
                 return pValue;
             }

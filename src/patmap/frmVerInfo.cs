@@ -23,18 +23,12 @@ namespace patmap
         }
 
         /// <summary>
-        /// プログラム名(アセンブリの製品名、無ければアセンブリ名)を返す
+        /// プログラム名(アセンブリの製品名)を返す
         /// </summary>
         /// <returns>プログラム名</returns>
         public static string GetProgramName()
         {
-            Assembly asm = Assembly.GetExecutingAssembly();
-            AssemblyProductAttribute product = (AssemblyProductAttribute)Attribute.GetCustomAttribute(asm, typeof(AssemblyProductAttribute));
-            if (product != null && product.Product.Length > 0)
-            {
-                return product.Product;
-            }
-            return asm.GetName().Name;
+            return ((AssemblyProductAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyProductAttribute))).Product;
         }
 
         /// <summary>

@@ -211,5 +211,202 @@ namespace patmap.Tests
                 Ui.Until(() => info.IsDisposed);
             });
         }
+
+        [Fact]
+        public void ColourAndRangeDialog_EditsTheRangesThatTheMapAndLegendUse()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Ui.Get<CheckBox>(f, "chkMapColorSet").Checked = true;
+                Ui.Choose(f, "cbbInfoMapDraw", 0);
+                Ui.WithDialog(d => d is frmMapColorSetting, d =>
+                {
+                    var fields = Ui.Get<Panel>(d, "pnlRange").Controls.OfType<ExTextBox.NumericTextBox>().ToArray();
+                    Assert.Equal("200000", fields[0].Text);           // the first range: min only
+                    fields[0].Text = "150000";
+                    fields[1].Text = "80000";                          // the second range: min, then max
+                    Ui.Click(d, "btnOK_Click");
+                }, () => Ui.Click(f, "button1_Click"));
+                Assert.Equal("150000以上", Legend(f, 1, 2).Text);
+                Assert.Equal("80000～199999", Legend(f, 2, 2).Text);
+
+                // Cancel leaves them as they were.
+                Ui.WithDialog(d => d is frmMapColorSetting, d =>
+                {
+                    Ui.Get<Panel>(d, "pnlRange").Controls.OfType<ExTextBox.NumericTextBox>().First().Text = "1";
+                    Ui.Click(d, "btnCancel_Click");
+                }, () => Ui.Click(f, "button1_Click"));
+                Assert.Equal("150000以上", Legend(f, 1, 2).Text);
+            });
+        }
+
+        [Fact]
+        public void StatisticsInfo_ListsEveryMunicipalitysValue()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Assert.StartsWith("注意:リストボックスから統計情報を選択してください", Ui.Message(() => Ui.Click(f, "btnStatisticsInfo_Click")));
+                Ui.Choose(f, "cbbInfoMapDraw", 0);
+                Ui.Click(f, "btnStatisticsInfo_Click");
+                var info = Ui.Open<frmStatisticsInfo>();
+                var list = Ui.Get<ListView>(info, "listViewStatInfo");
+                Assert.Equal(36, list.Items.Count);
+                Assert.Equal("人口世帯(2005-2006)=人口総数[人](2005)", list.Columns[1].Text);
+                Assert.Equal("北海道石狩支庁札幌市中央区", list.Items[0].Text);
+                Assert.Equal("200,000", list.Items[0].SubItems[1].Text);
+                Assert.Equal("...", list.Items[3].SubItems[1].Text);
+            });
+        }
+
+        [Fact]
+        public void VersionWindow_ShowsTheProgramAndItsVersion()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                string version = null;
+                Ui.WithDialog(d => d is frmVerInfo, d =>
+                {
+                    version = Ui.Get<Label>(d, "lblVersion").Text;
+                    Ui.Click(d, "btnOK_Click");
+                }, () => Ui.Click(f, "btnVerInfo_Click"));
+                Assert.Contains(typeof(Form1).Assembly.GetName().Version.ToString(), version);
+            });
+        }
+
+        [Fact]
+        public void MovingTheMap_ClickPanZoomWheelAndResize()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Map map = MapOf(f);
+                var picture = Ui.Get<PictureBox>(f, "picJapan");
+
+                SharpMap.Geometries.Point target = map.ImageToWorld(new PointF(100, 50));
+                Ui.Call(f, "picJapan_MouseClick", picture, new MouseEventArgs(MouseButtons.Left, 1, 100, 50, 0));
+                Assert.Equal(target.X, map.Center.X);
+                Assert.Equal(target.Y, map.Center.Y);
+
+                // A held arrow button repeats until it is let go.
+                double x = map.Center.X;
+                Ui.Call(f, "btnLeft_MouseDown", picture, null);
+                Assert.Equal(x - map.Zoom / 10, map.Center.X, 9);
+                Ui.Pump(1200);
+                Ui.Call(f, "btnCrossCommon_MouseUp", picture, null);
+                double held = map.Center.X;
+                Assert.True(held < x - map.Zoom / 10);
+                Ui.Pump(700);
+                Assert.Equal(held, map.Center.X);
+                double y = map.Center.Y;
+                Ui.Call(f, "btnUp_MouseDown", picture, null);
+                Ui.Call(f, "btnCrossCommon_MouseUp", picture, null);
+                Assert.True(map.Center.Y > y);
+
+                Assert.StartsWith("注意:これ以上縮小できません", Ui.Message(() => Ui.Click(f, "btnZoomOut_Click")));
+                Ui.Click(f, "btnZoomIn_Click");
+                Assert.Equal(BaseZoom(f) / 2, map.Zoom);
+                Ui.Call(f, "Form1_MouseWheel", f, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                Assert.Equal(BaseZoom(f) / 4, map.Zoom);
+                Ui.Call(f, "Form1_MouseWheel", f, new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                Assert.Equal(BaseZoom(f) / 2, map.Zoom);
+                for (int i = 0; i < 10; i++) Ui.Click(f, "btnZoomIn_Click");
+                Assert.StartsWith("注意:これ以上拡大できません", Ui.Message(() => Ui.Click(f, "btnZoomIn_Click")));
+
+                int width = picture.Width;
+                f.Width += 200;
+                Ui.Pump();
+                Assert.True(picture.Width > width);
+                Assert.Equal(picture.Size, map.Size);
+                Assert.Equal(picture.Size, MapImage(f).Size);
+            });
+        }
+
+        [Fact]
+        public void Hover_NamesTheMunicipalityUnderThePointer()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Ui.Get<CheckBox>(f, "chkAutoZoom").Checked = true;
+                Ui.Choose(f, "cbbKen", "東京都");
+                Ui.Choose(f, "cbbCity", "新宿区");
+                Ui.Click(f, "btnSelectOK_Click");
+                var bmp = (Bitmap)MapImage(f);
+                var brown = Enumerable.Range(0, bmp.Width * bmp.Height)
+                    .Select(i => new System.Drawing.Point(i % bmp.Width, i / bmp.Width))
+                    .Where(p => bmp.GetPixel(p.X, p.Y).ToArgb() == Color.Brown.ToArgb()).ToList();
+                var picture = Ui.Get<PictureBox>(f, "picJapan");
+                Ui.Call(f, "picJapan_MouseMove", picture, new MouseEventArgs(MouseButtons.None, 0,
+                        (int)brown.Average(p => p.X), (int)brown.Average(p => p.Y), 0));
+                Assert.Equal("東京都--新宿区のあたりです", Ui.Get<ToolStripStatusLabel>(f, "statBarMainLbl").Text);
+                Ui.Call(f, "picJapan_MouseMove", picture, new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
+                Assert.Equal("", Ui.Get<ToolStripStatusLabel>(f, "statBarMainLbl").Text);
+            });
+        }
+
+        [Fact]
+        public void NameAndSpecialWardToggles_ChangeTheLabelsAndTheColouring()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                var names = Ui.Get<CheckBox>(f, "chkCityName");
+                names.Checked = false;
+                Assert.Equal("都市名表示無", names.Text);
+                Assert.Equal(0, CountPixels(MapImage(f), IsText));
+                names.Checked = true;
+                Assert.True(CountPixels(MapImage(f), IsText) > 0);
+
+                // Tokyo's wards are drawn as one: each takes 東京特別区部's (13100) range.
+                Ui.Choose(f, "cbbKen", "東京都");
+                Ui.Choose(f, "cbbInfoMapDraw", 0);
+                Ui.Click(f, "button1_Click");
+                var table = new SharpMap.Data.FeatureDataTable();
+                table.Columns.Add("F_CODE");
+                var ward = (SharpMap.Data.FeatureDataRow)table.NewRow();
+                ward["F_CODE"] = "13101";                      // 千代田区: 40866, the 20000～49999 range
+                Assert.Equal(Color.Orange.ToArgb(), ((SolidBrush)f.GetInfoMapDraw().GetAreasStyleWithRangeColor(ward).Fill).Color.ToArgb());
+                var tokyo = Ui.Get<CheckBox>(f, "chkTokyoCity");
+                tokyo.Checked = true;
+                Assert.Equal("特別区ﾓｰﾄﾞ有", tokyo.Text);
+                Assert.True(f.IsTokyoCityMode);
+                Assert.Equal(Color.DarkRed.ToArgb(), ((SolidBrush)f.GetInfoMapDraw().GetAreasStyleWithRangeColor(ward).Fill).Color.ToArgb());
+            });
+        }
+
+        [Fact]
+        public void Settings_AreSavedAtExitAndRestoredAtTheNextStart()
+        {
+            Ui.Run(() =>
+            {
+                Form1 f = Ui.StartFresh();
+                Ui.Choose(f, "cbbKen", "北海道");
+                Ui.Choose(f, "cbbShicho", "上川支庁");
+                Ui.Choose(f, "cbbGun", "上川郡");
+                Ui.Choose(f, "cbbCity", "東川町");
+                Ui.Choose(f, "cbbInfoMapDraw", 2);
+                Ui.Choose(f, "cbbInfoMapDrawSub", 1);
+                Ui.Get<CheckBox>(f, "chkAutoZoom").Checked = true;
+                int index = f.GetCurrentSelectTableIndex();
+                f.SetInfoMapDrawRange(index, 0, 0, 77, Color.Pink);
+                Ui.Click(f, "btnEnd_Click");
+                Ui.Pump();
+                Assert.True(f.IsDisposed);
+
+                f = Ui.Start();
+                Assert.Equal("北海道", Text(f, "cbbKen"));
+                Assert.Equal("上川支庁", Text(f, "cbbShicho"));
+                Assert.Equal("上川郡", Text(f, "cbbGun"));
+                Assert.Equal("東川町", Text(f, "cbbCity"));
+                Assert.Equal(new[] { "未選択", "鷹栖町", "東川町", "美瑛町" }, Items(f, "cbbCity"));
+                Assert.Equal("耕種計[千万円]", Text(f, "cbbInfoMapDrawSub"));
+                Assert.True(Ui.Get<CheckBox>(f, "chkAutoZoom").Checked);
+                Assert.Equal(77, f.GetCurrentRangeColor(0).m_Min);
+                Assert.Equal(Color.Pink.ToArgb(), f.GetCurrentRangeColor(0).m_Color.ToArgb());
+            });
+        }
     }
 }

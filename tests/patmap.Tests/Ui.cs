@@ -28,8 +28,6 @@ namespace patmap.Tests
             var done = new ManualResetEvent(false);
             Bodies.Add(() =>
             {
-                // The pointer rests in a corner, away from the windows, as no user is hovering.
-                Cursor.Position = new System.Drawing.Point(0, 0);
                 try { body(); }
                 catch (Exception e) { error = e is TargetInvocationException ? e.InnerException : e; }
                 finally
@@ -63,6 +61,8 @@ namespace patmap.Tests
         {
             Detach();
             Properties.Settings.Default.Reset();
+            Properties.Settings.Default.SettingStInfoMapTable = null;   // Mono's Reset keeps it
+            Properties.Settings.Default.Save();
             return Start();
         }
 

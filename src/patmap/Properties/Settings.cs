@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Windows.Forms;
 
 namespace patmap.Properties
 {
@@ -134,6 +135,28 @@ namespace patmap.Properties
             }
             _MainForm = pMainForm;
             this.SettingsLoaded += new SettingsLoadedEventHandler(_MainForm.UpdatedSettingsLoaded);
+            WriteOnSelectionChange(_MainForm.Controls);
+        }
+
+        /// <summary>
+        /// 設定にバインドしたコンボボックスは、選択を変えたときに設定へ書き込む
+        /// (.NETでは選択の変更でTextChangedが通知されて書き込まれるが、MonoのDropDownListでは通知されないため)
+        /// </summary>
+        /// <param name="pControls">コントロール</param>
+        private void WriteOnSelectionChange(Control.ControlCollection pControls)
+        {
+            foreach (Control tControl in pControls)
+            {
+                foreach (Binding tBinding in tControl.DataBindings)
+                {
+                    if (tBinding.DataSource == this && tControl is ComboBox)
+                    {
+                        Binding tComboBinding = tBinding;
+                        ((ComboBox)tControl).SelectedIndexChanged += delegate { tComboBinding.WriteValue(); };
+                    }
+                }
+                WriteOnSelectionChange(tControl.Controls);
+            }
         }
 
         /// <summary>
