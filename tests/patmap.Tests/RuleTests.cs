@@ -74,18 +74,21 @@ namespace patmap.Tests
                 Form1 f = Ui.StartFresh();
                 clsInfoMapDraw draw = f.GetInfoMapDraw();
 
-                // 人口/総世帯比 15歳未満人口比 (divisor 10), limited to the area but nothing is chosen: nationwide.
-                draw.DrawMapInfo(1, 0, false);
-                Assert.Equal(new[] { "13102", "13305", "14364" }, Codes(draw, 0));           // 24.0以上
-                Assert.Equal(new[] { "01223", "13104", "13362", "47207" }, Codes(draw, 1));  // 21.0～23.9, codes padded
-                Assert.Equal(new[] { "01214", "14363" }, Codes(draw, 9));                    // '-' and '...'
+                // 財政力指数 (divisor 100), limited to the area but nothing is chosen: nationwide.
+                draw.DrawMapInfo(6, 0, false);
+                var top = new[] { "01101", "01303", "13100", "13105", "14201" };                  // 1.60以上, codes padded
+                Assert.Equal(top, Codes(draw, 0));
+                Assert.Equal(new[] { "01103", "13201", "14205" }, Codes(draw, 1));                // 1.40～1.59
+                Assert.Contains("13361", Codes(draw, 8));                                         // 0.19以下: 0.19, not 0.87
+                Assert.DoesNotContain("13104", Codes(draw, 8));
+                Assert.Equal(new[] { "01304", "01452" }, Codes(draw, 9));                         // '-' and '...'
                 Assert.Equal(Color.Green, Fill(draw, "99999"));                             // in no range
 
                 // A chosen area, drawn nationwide, still colours every municipality.
                 Ui.Choose(f, "cbbKen", "北海道");
                 Ui.Call(f, "GetSelectCityCodes");
-                draw.DrawMapInfo(1, 0, true);
-                Assert.Equal(new[] { "13102", "13305", "14364" }, Codes(draw, 0));
+                draw.DrawMapInfo(6, 0, true);
+                Assert.Equal(top, Codes(draw, 0));
             });
         }
 
@@ -208,8 +211,6 @@ namespace patmap.Tests
                 Assert.Equal(255, f.GetCurrentRangeColor(0).m_Min);
                 Assert.Equal(210, f.GetCurrentRangeColor(1).m_Min);
                 Assert.Equal("25.5以上", Ui.Get<Label>(f, "lbl_Color1_2").Text);
-                // The 更新中 worker must be done before the windows go, or it hides a disposed window and hangs.
-                Ui.Until(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1").IsBusy);
             });
         }
     }

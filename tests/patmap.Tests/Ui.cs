@@ -32,6 +32,8 @@ namespace patmap.Tests
                 catch (Exception e) { error = e is TargetInvocationException ? e.InnerException : e; }
                 finally
                 {
+                    // The 更新中 worker ends before the windows go: it hides its window from its own thread.
+                    if (last != null) Until(() => !Get<System.ComponentModel.BackgroundWorker>(last, "backgroundWorker1").IsBusy);
                     foreach (Form f in new FormCollectionCopy()) f.Dispose();
                     done.Set();
                 }
