@@ -686,11 +686,19 @@ namespace patmap
 
         private void lblLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Process.Start with a URL opens it in the default handler. _LinkURL is set only when
-            // the link is visible.
+            // Process.Start with a URL opens it in the default handler (on Unix, xdg-open does).
+            // _LinkURL is set only when the link is visible.
             lblLink.LinkVisited = true;
             // Default の Brouser で表示する
-            Process.Start(_LinkURL);
+            // Mono は URL を xdg-open に渡さないため、Unix では xdg-open に直接渡す
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", _LinkURL);
+            }
+            else
+            {
+                Process.Start(_LinkURL);
+            }
         }
     }
 }

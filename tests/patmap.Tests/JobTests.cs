@@ -190,7 +190,30 @@ namespace patmap.Tests
                 Ui.Click(f, "btnShowInfo_Click");
                 info = Ui.Open<frmCityInfo>();
                 Ui.Until(() => Ui.Get<ToolStripStatusLabel>(info, "toolStripStatusLabel1").Text == "読み込み完了");
-                Assert.Equal("http://citystats.example/CITY/01/1452/1452_takasu_base.html", Ui.Get<string>(info, "_LinkURL"));
+
+                // The link, clicked as a user does, hands the page to xdg-open (a recording one here).
+                string bin = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "patmap-xdg-open");
+                string got = System.IO.Path.Combine(bin, "url");
+                System.IO.Directory.CreateDirectory(bin);
+                System.IO.File.Delete(got);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + got + ".tmp && mv " + got + ".tmp " + got + "\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + System.IO.Path.Combine(bin, "xdg-open")).WaitForExit();
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                try
+                {
+                    var link = Ui.Get<LinkLabel>(info, "lblLink");
+                    var at = new MouseEventArgs(MouseButtons.Left, 1, 5, link.Height / 2, 0);
+                    Ui.Call(link, "OnMouseDown", at);
+                    Ui.Call(link, "OnMouseUp", at);
+                    Ui.Until(() => System.IO.File.Exists(got));
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+                Assert.Equal("http://citystats.example/CITY/01/1452/1452_takasu_base.html", System.IO.File.ReadAllText(got).Trim());
+                Assert.Same(info, Ui.Open<frmCityInfo>());
             });
         }
 
