@@ -175,7 +175,7 @@ namespace patmap
             for (int i = 0; i < stIMD_PERSON.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(0, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PERSON.m_MainItem + "=" + stIMD_PERSON.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,###");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PERSON.m_MainItem + "=" + stIMD_PERSON.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
                 intArrPlus++;
             }
 
@@ -205,7 +205,7 @@ namespace patmap
             for (int i = 0; i < stIMD_USERKIND.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(2, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_USERKIND.m_MainItem + "=" + stIMD_USERKIND.m_SubItems[i], strTableName, strColName, "x,-", 1, "###,###,###");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_USERKIND.m_MainItem + "=" + stIMD_USERKIND.m_SubItems[i], strTableName, strColName, "x,-", 1, "###,###,##0");
                 intArrPlus++;
             }
 
@@ -214,7 +214,7 @@ namespace patmap
             for (int i = 0; i < stIMD_CONTRACTTYPE.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(3, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_CONTRACTTYPE.m_MainItem + "=" + stIMD_CONTRACTTYPE.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,###");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_CONTRACTTYPE.m_MainItem + "=" + stIMD_CONTRACTTYPE.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,##0");
                 intArrPlus++;
             }
 
@@ -223,7 +223,7 @@ namespace patmap
             for (int i = 0; i < stIMD_OPTIONUSE.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(4, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_OPTIONUSE.m_MainItem + "=" + stIMD_OPTIONUSE.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,###");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_OPTIONUSE.m_MainItem + "=" + stIMD_OPTIONUSE.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,##0");
                 intArrPlus++;
             }
 
@@ -232,7 +232,7 @@ namespace patmap
             for (int i = 0; i < stIMD_INCITYUSERCOUNT.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(11, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_INCITYUSERCOUNT.m_MainItem + "=" + stIMD_INCITYUSERCOUNT.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,###");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_INCITYUSERCOUNT.m_MainItem + "=" + stIMD_INCITYUSERCOUNT.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
                 intArrPlus++;
             }
 
@@ -241,7 +241,7 @@ namespace patmap
             for (int i = 0; i < stIMD_PACKETDATACOUNT.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(5, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PACKETDATACOUNT.m_MainItem + "=" + stIMD_PACKETDATACOUNT.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,###");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PACKETDATACOUNT.m_MainItem + "=" + stIMD_PACKETDATACOUNT.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,##0");
                 intArrPlus++;
             }
 
@@ -287,7 +287,7 @@ namespace patmap
                 // single-municipality values with two decimals.
                 if (0 <= i && i <= 5)
                 {
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_DATA_SPEED.m_MainItem + "=" + stIMD_DATA_SPEED.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,###");
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_DATA_SPEED.m_MainItem + "=" + stIMD_DATA_SPEED.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
                 }
                 else
                 {
@@ -305,7 +305,7 @@ namespace patmap
                 // Here only sub-items 0 to 2 are counts.
                 if (0 <= i && i <= 2)
                 {
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_INET_PROVIDER.m_MainItem + "=" + stIMD_INET_PROVIDER.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,###");
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_INET_PROVIDER.m_MainItem + "=" + stIMD_INET_PROVIDER.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
                 }
                 else
                 {
@@ -320,7 +320,7 @@ namespace patmap
             for (int i = 0; i < stIMD_SNS_APR.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(10, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_SNS_APR.m_MainItem + "=" + stIMD_SNS_APR.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,###");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_SNS_APR.m_MainItem + "=" + stIMD_SNS_APR.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
                 intArrPlus++;
             }
 
@@ -329,7 +329,7 @@ namespace patmap
             for (int i = 0; i < stIMD_WEB_ACCESS.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(12, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_WEB_ACCESS.m_MainItem + "=" + stIMD_WEB_ACCESS.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,###");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_WEB_ACCESS.m_MainItem + "=" + stIMD_WEB_ACCESS.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
                 intArrPlus++;
             }
 
@@ -341,7 +341,7 @@ namespace patmap
                 // Here only sub-items 0 to 3 are counts.
                 if (i <= 3)
                 {
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_MOVE_Trip.m_MainItem + "=" + stIMD_MOVE_Trip.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,###");
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_MOVE_Trip.m_MainItem + "=" + stIMD_MOVE_Trip.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
                 }
                 else
                 {
@@ -467,9 +467,10 @@ namespace patmap
                                     }
                                     else if (_StCityInfo[i_WHILE_BASE].m_InfoKind == CINT_INFO_KIND_VALUE)
                                     {
-                                        // Counts are summed across the selection. A value that
-                                        // fails to parse adds nothing and the previous total is
-                                        // kept. Example: "1200", "-", "800" gives "2,000".
+                                        // Counts are summed across the selection, and a total of
+                                        // 0 shows as "0". A value that fails to parse adds nothing
+                                        // and the previous total is kept; with none yet the text
+                                        // stays empty. Example: "1200", "-", "800" gives "2,000".
                                         try
                                         {
                                             lgSum += long.Parse(listCityInes[0][0]);
@@ -477,7 +478,6 @@ namespace patmap
                                         }
                                         catch (Exception)
                                         {
-                                            strAddAmount = lgSum.ToString(_StCityInfo[i_WHILE_BASE].m_ValueFormat);
                                         }
                                     }
                                     else if (_StCityInfo[i_WHILE_BASE].m_InfoKind == CINT_INFO_KIND_RATE)

@@ -214,6 +214,19 @@ namespace patmap.Tests
                 }
                 Assert.Equal("http://citystats.example/CITY/01/1452/1452_takasu_base.html", System.IO.File.ReadAllText(got).Trim());
                 Assert.Same(info, Ui.Open<frmCityInfo>());
+                info.Close();
+
+                // A count of 0 is listed as 0; a missing value ("-") is not listed.
+                Ui.Choose(f, "cbbKen", "東京都");
+                Ui.Choose(f, "cbbShicho", "大島支庁");
+                Ui.Choose(f, "cbbCity", "利島村");
+                Ui.Click(f, "btnShowInfo_Click");
+                info = Ui.Open<frmCityInfo>();
+                Ui.Until(() => Ui.Get<ToolStripStatusLabel>(info, "toolStripStatusLabel1").Text == "読み込み完了");
+                rows = Ui.Get<ListView>(info, "listViewCityInfo1").Items.Cast<ListViewItem>()
+                         .ToDictionary(r => r.Text, r => r.SubItems[1].Text);
+                Assert.Equal("0", rows["人口世帯(2005-2006)=外国人人口[人](2005)"]);
+                Assert.False(rows.ContainsKey("人口世帯(2005-2006)=人口集中地区人口[人](2005)"));
             });
         }
 
