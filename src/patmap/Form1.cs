@@ -1820,8 +1820,12 @@ namespace patmap
             }
             // The BinarySearch relies on _CityCodeInfoListArray being in ascending order. The [3]
             // list (city names) must stay index-aligned with it, because both are loaded with
-            // ORDER BY CITY_CODE. A code missing from the table gives a negative index here.
+            // ORDER BY CITY_CODE. A code missing from the table gives a negative index and no label.
             int index = _CityCodeInfoListArray.BinarySearch(iCityCodeLabel);
+            if (index < 0)
+            {
+                return "";
+            }
             sCityNameLabel = _CityNameInfoListArray[3][index];
 
             return sCityNameLabel;

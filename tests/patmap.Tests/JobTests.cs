@@ -396,6 +396,15 @@ namespace patmap.Tests
                 names.Checked = true;
                 Assert.True(CountPixels(MapImage(f), IsText) > 0);
 
+                // A boundary whose code the municipality table lacks gets no label, and the map still draws.
+                var boundaries = new SharpMap.Data.FeatureDataTable();
+                boundaries.Columns.Add("F_CODE");
+                boundaries.Columns.Add("LEV");
+                var unknown = (SharpMap.Data.FeatureDataRow)boundaries.NewRow();
+                unknown["F_CODE"] = "1999";
+                unknown["LEV"] = "8";
+                Assert.Equal("", Ui.Call(f, "LabelDelegate", unknown));
+
                 // Tokyo's wards are drawn as one: each takes 東京特別区部's (13100) range.
                 Ui.Choose(f, "cbbKen", "東京都");
                 Ui.Choose(f, "cbbInfoMapDraw", 0);
