@@ -117,7 +117,6 @@ namespace patmap
             _InfoMapDraw = new clsInfoMapDraw();    //統計情報表示ライブラリのオブジェクト生成
             _InfoMapDraw.NotifyMainForm(this);      //統計情報表示ライブラリへこのメインフォームのポインタを渡し、情報のやり取りを可能にする
 
-            _frmUpdating = new frmUpdating();
             _IsShowUpdateDialog = false;
 
             _IsTokyoCityMode = false;
@@ -1502,10 +1501,12 @@ namespace patmap
             //キャンセルされるまでダイアログを表示・再描画する
             do
             {
-                // The dialog is positioned once, centred on the map. After that it is only redrawn
-                // every 10 ms until cancellation.
+                // The dialog is made on this thread, which alone shows, redraws and disposes it, and
+                // is positioned once, centred on the map. After that it is only redrawn every 10 ms
+                // until cancellation.
                 if (!_IsShowUpdateDialog)
                 {
+                    _frmUpdating = new frmUpdating();
                     _frmUpdating.Left = this.Left + picJapan.Location.X + (picJapan.Width / 2) - (_frmUpdating.Size.Width / 2);
                     _frmUpdating.Top = this.Top + picJapan.Location.Y + (picJapan.Height / 2) - (_frmUpdating.Size.Height / 2);
 
@@ -1518,6 +1519,7 @@ namespace patmap
             } while (!backgroundWorker1.CancellationPending);
 
             _frmUpdating.Hide();
+            _frmUpdating.Dispose();
             _IsShowUpdateDialog = false;
             e.Cancel = true;
         }

@@ -4,7 +4,7 @@ namespace patmap
 {
     /// <summary>
     /// 更新中ダイアログ
-    /// 地図の描画中(UIスレッドが塞がっている間)、Form1のワーカースレッドが表示・再描画・非表示にする
+    /// 地図の描画中(UIスレッドが塞がっている間)、Form1のワーカースレッドが作成・表示・再描画・破棄する
     /// </summary>
     public partial class frmUpdating : Form
     {
@@ -22,19 +22,6 @@ namespace patmap
         public void Redraw()
         {
             this.Refresh();
-        }
-
-        /// <summary>
-        /// 非表示にするときはウィンドウを破棄し、次に表示するスレッドで作り直す
-        /// (ウィンドウは作成したスレッドでしかメッセージが処理されないため)
-        /// </summary>
-        protected override void SetVisibleCore(bool value)
-        {
-            base.SetVisibleCore(value);
-            if (!value && this.IsHandleCreated)
-            {
-                this.DestroyHandle();
-            }
         }
     }
 }
