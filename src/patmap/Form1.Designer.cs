@@ -267,7 +267,7 @@ namespace patmap
             this.btnDrawMapInfo.Text = "地図に反映";
             this.toolTip1.SetToolTip(this.btnDrawMapInfo, "上記で選択した統計情報を使って、\r\n市町村単位で地図を描画");
             this.btnDrawMapInfo.UseVisualStyleBackColor = true;
-            this.btnDrawMapInfo.Click += new System.EventHandler(this.button1_Click);
+            this.btnDrawMapInfo.Click += new System.EventHandler(this.btnDrawMapInfo_Click);
             // 
             // lbl_Kind
             // 

@@ -36,7 +36,7 @@ namespace patmap
         const string CSTR_REG_CITY = "市の区域";
 
         /// <summary>
-        /// This is also the zoom step limit, the sleep in ms, and in one test a divisor value.
+        /// This is the zoom step limit.
         /// </summary>
         const int C_MAP_MAX_SIZE = 10;
         /// <summary>
@@ -201,10 +201,10 @@ namespace patmap
 
             // This gives the splash screen about 100 ms (10 x 10 ms) of message pumping before it
             // closes.
-            for (i = 0; i < C_MAP_MAX_SIZE; i++)
+            for (i = 0; i < 10; i++)
             {
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(C_MAP_MAX_SIZE);
+                System.Threading.Thread.Sleep(10);
             }
             sc.Close();
             sc.Dispose();
@@ -253,7 +253,7 @@ namespace patmap
 
         public void UpdatedSettingsLoaded(object sender, System.Configuration.SettingsLoadedEventArgs e)
         {
-            string strCbbKen = patmap.Properties.Settings.Default.SettingCbbKen; ;
+            string strCbbKen = patmap.Properties.Settings.Default.SettingCbbKen;
             string strCbbShicho = patmap.Properties.Settings.Default.SettingCbbShicho;
             string strCbbGun = patmap.Properties.Settings.Default.SettingCbbGun;
             string strCbbCity = patmap.Properties.Settings.Default.SettingCbbCity;
@@ -373,9 +373,7 @@ namespace patmap
             SharpMap.Geometries.Point pDst = _Map.ImageToWorld(new PointF(e.X, e.Y));
             _Map.Center.X = pDst.X;
             _Map.Center.Y = pDst.Y;
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
         }
 
         private void picJapan_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -386,7 +384,7 @@ namespace patmap
         {
             VectorStyle style = new VectorStyle();
             // F_CODE is compared as text against _CityCode, so "1100" and "01100" would not match.
-            if (((DataRow)row)["F_CODE"].ToString() == _CityCode)
+            if (row["F_CODE"].ToString() == _CityCode)
             {
                 style.Fill = Brushes.Brown;
             }
@@ -403,8 +401,8 @@ namespace patmap
             // The code divided by 1000 is the prefecture number, e.g. 13104 / 1000 = 13. That
             // equals the cbbKen index because item 0 is 未選択 and items 1 to 47 follow prefecture
             // number order.
-            int cityCode = int.Parse(((DataRow)row)["F_CODE"].ToString()) / 1000;
-            if (cityCode == cbbKen.SelectedIndex)
+            int kenNo = int.Parse(row["F_CODE"].ToString()) / 1000;
+            if (kenNo == cbbKen.SelectedIndex)
             {
                 style.Fill = Brushes.Brown;
             }
@@ -415,12 +413,12 @@ namespace patmap
             return style;
         }
 
-        private VectorStyle GetAreasStyleWithSelectRange2(FeatureDataRow row)
+        private VectorStyle GetAreasStyleWithSelectCityCodes(FeatureDataRow row)
         {
             VectorStyle style = new VectorStyle();
             // The code is padded to 5 digits to match GetSelectCityCodes output, e.g. 1100 becomes
             // "01100". The match is a substring search in the comma-joined list.
-            string code = ((DataRow)row)["F_CODE"].ToString().PadLeft(5, '0');
+            string code = row["F_CODE"].ToString().PadLeft(5, '0');
             if (_StrSelectCityCode.IndexOf(code) >= 0)
             {
                 style.Fill = Brushes.Brown;
@@ -588,9 +586,7 @@ namespace patmap
                             }
                             ly1.Theme = theme;
 
-                            Image image;
-                            image = _Map.GetMap();
-                            picJapan.Image = image;
+                            picJapan.Image = _Map.GetMap();
                             return;
                         }
                     }
@@ -631,7 +627,7 @@ namespace patmap
             {
                 // A narrower selection highlights by the padded code list in _StrSelectCityCode,
                 // which must be refreshed first.
-                theme1 = new CustomTheme(GetAreasStyleWithSelectRange2);
+                theme1 = new CustomTheme(GetAreasStyleWithSelectCityCodes);
             }
             else
             {
@@ -639,9 +635,7 @@ namespace patmap
             }
             ly.Theme = theme1;
 
-            Image image2;
-            image2 = _Map.GetMap();
-            picJapan.Image = image2;
+            picJapan.Image = _Map.GetMap();
         }
 
         //**************************************************
@@ -790,20 +784,10 @@ namespace patmap
             _Map.Center.X = moveCenter.X;
             _Map.Center.Y = moveCenter.Y;
 
-            int i = 0;  //汎用ループカウンタ
-            for (i = 0; i < C_MAP_MAX_SIZE; i++)
-            {
-                if (_Map.Zoom * Math.Pow(C_MAP_SIZE_RATE, i) == _BaseZoom)
-                {
-                    break;
-                }
-            }
             //拡大縮小処理
-            UpdateMapSize(_BaseZoom / Math.Pow(2, zoomIndex));
+            UpdateMapSize(_BaseZoom / Math.Pow(C_MAP_SIZE_RATE, zoomIndex));
 
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
         }
 
         private string GetSelectCityCodes()
@@ -879,7 +863,7 @@ namespace patmap
             foreach(string item in strCodes)
             {
                 //市区町村コードを5桁にゼロ埋めしてカンマ区切りで連結する
-                _StrSelectCityCode = _StrSelectCityCode + item.ToString().PadLeft(5, '0') + ",";
+                _StrSelectCityCode = _StrSelectCityCode + item.PadLeft(5, '0') + ",";
             }
             return _StrSelectCityCode;
         }
@@ -938,9 +922,7 @@ namespace patmap
             // Each step pans by a tenth of the zoom (the visible world width). The step is
             // therefore the same fraction of the view at every zoom level.
             _Map.Center.X -= _Map.Zoom / 10;
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
             timerForMapCrossBtn.Start();
             _PushCrossBtnKind = CINT_TIMER_CROSS_LEFT;
         }
@@ -955,9 +937,7 @@ namespace patmap
         {
             // World Y grows northward, so down subtracts.
             _Map.Center.Y -= _Map.Zoom / 10;
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
             timerForMapCrossBtn.Start();
             _PushCrossBtnKind = CINT_TIMER_CROSS_DOWN;
         }
@@ -971,9 +951,7 @@ namespace patmap
         private void btnRight_MouseDown(object sender, MouseEventArgs e)
         {
             _Map.Center.X += _Map.Zoom / 10;
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
             timerForMapCrossBtn.Start();
             _PushCrossBtnKind = CINT_TIMER_CROSS_RIGHT;
         }
@@ -987,9 +965,7 @@ namespace patmap
         private void btnUp_MouseDown(object sender, MouseEventArgs e)
         {
             _Map.Center.Y += _Map.Zoom / 10;
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
             timerForMapCrossBtn.Start();
             _PushCrossBtnKind = CINT_TIMER_CROSS_UP;
         }
@@ -1158,7 +1134,7 @@ namespace patmap
         {
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnDrawMapInfo_Click(object sender, EventArgs e)
         {
             if (cbbInfoMapDraw.SelectedIndex < 0)
             {
@@ -1185,9 +1161,7 @@ namespace patmap
             VectorLayer ly = (VectorLayer)_Map.Layers[0];
             CustomTheme theme = new CustomTheme(_InfoMapDraw.GetAreasStyleWithRangeColor);
             ly.Theme = theme;
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
 
             StopBgwUpdateDialogThread();
 
@@ -1226,7 +1200,6 @@ namespace patmap
         {
             //現在選択中の統計情報の指定種別の色範囲情報を返す
             ST_RANGE ret;
-            ret = new ST_RANGE();
             _InfoMapDraw.GetRangeColor(GetCurrentSelectTableIndex(), pkind, out ret);
             return ret;
         }
@@ -1235,7 +1208,6 @@ namespace patmap
         {
             //選択統計情報を参照し、地図の色の範囲を生成して返す
             ST_RANGE strColor;
-            strColor = new ST_RANGE();
             bool ret = _InfoMapDraw.GetRangeColor(pIndex, pkind, out strColor);
             string output = "";
             if (ret)
@@ -1255,7 +1227,7 @@ namespace patmap
                             string f = "0.00";
                             // Divisor 10 gets one decimal and any other divisor above 1 gets two,
                             // e.g. 125 / 100 shows "1.25".
-                            if ((strColor.m_DivNum == C_MAP_MAX_SIZE) || (strColor.m_DivNum == 10))
+                            if (strColor.m_DivNum == 10)
                             {
                                 f = "0.0";
                             }
@@ -1275,7 +1247,7 @@ namespace patmap
                         else
                         {
                             string g = "0.00";
-                            if ((strColor.m_DivNum == C_MAP_MAX_SIZE) || (strColor.m_DivNum == 10))
+                            if (strColor.m_DivNum == 10)
                             {
                                 g = "0.0";
                             }
@@ -1294,7 +1266,7 @@ namespace patmap
                         else
                         {
                             string h = "0.00";
-                            if ((strColor.m_DivNum == C_MAP_MAX_SIZE) || (strColor.m_DivNum == 10))
+                            if (strColor.m_DivNum == 10)
                             {
                                 h = "0.0";
                             }
@@ -1321,7 +1293,6 @@ namespace patmap
         private Color GetInfoMapDrawColorKind(int pIndex, int pkind)
         {
             ST_RANGE strColor;
-            strColor = new ST_RANGE();
             bool ret = _InfoMapDraw.GetRangeColor(pIndex, pkind, out strColor);
             Color color = Color.Green;
             if (ret)
@@ -1370,8 +1341,7 @@ namespace patmap
             cbbInfoMapDraw.Text = strTmp;
 
             //統計情報の大項目の説明部分をツールチップに表示する
-            string strTmpComment = "";
-            strTmpComment = _InfoMapDraw.GetStInfoMapDrawData(cbbInfoMapDraw.SelectedIndex).m_MainItemExplain;
+            string strTmpComment = _InfoMapDraw.GetStInfoMapDrawData(cbbInfoMapDraw.SelectedIndex).m_MainItemExplain;
             toolTip1.SetToolTip(cbbInfoMapDraw, strTmpComment);
         }
 
@@ -1419,9 +1389,7 @@ namespace patmap
 
             UpdateMapSize(_Map.Zoom / C_MAP_SIZE_RATE);
 
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
         }
 
         private void btnZoomOut_Click(object sender, EventArgs e)
@@ -1436,9 +1404,7 @@ namespace patmap
 
             UpdateMapSize(_Map.Zoom * C_MAP_SIZE_RATE);
 
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
         }
 
         private void btnStatisticsInfo_Click(object sender, EventArgs e)
@@ -1513,7 +1479,7 @@ namespace patmap
                     _frmUpdating.Show();
                     _IsShowUpdateDialog = true;
                 }
-                System.Threading.Thread.Sleep(C_MAP_MAX_SIZE);
+                System.Threading.Thread.Sleep(10);
                 Application.DoEvents();
                 _frmUpdating.Redraw();
             } while (!backgroundWorker1.CancellationPending);
@@ -1578,33 +1544,33 @@ namespace patmap
                 return;
             }
 
-            string _CityName = "";
-            byte _SelectLevel = 0;
-            // _SelectLevel is a bit set: 8 for prefecture, 4 for subprefecture, 2 for district, 1
+            string dispCityName = "";
+            byte selectLevel = 0;
+            // selectLevel is a bit set: 8 for prefecture, 4 for subprefecture, 2 for district, 1
             // for city. 市の区域 does not set the district bit.
             if((cbbKen.Text.Length > 0) &&
                 (cbbKen.Text != CSTR_NON_USE))
             {
-                _SelectLevel |= 8;//都道府県
-                _CityName = cbbKen.Text;
+                selectLevel |= 8;//都道府県
+                dispCityName = cbbKen.Text;
             }
             if ((cbbShicho.Text.Length > 0) &&
                 (cbbShicho.Text != CSTR_NON_USE))
             {
-                _SelectLevel |= 4;//支庁
-                _CityName += cbbShicho.Text;
+                selectLevel |= 4;//支庁
+                dispCityName += cbbShicho.Text;
             }
             if ((cbbGun.Text.Length > 0) &&
                 (cbbGun.Text != CSTR_NON_USE) &&
                 (cbbGun.Text != CSTR_REG_CITY))
             {
-                _SelectLevel |= 2;//郡
-                _CityName += cbbGun.Text;
+                selectLevel |= 2;//郡
+                dispCityName += cbbGun.Text;
             }
             if ((cbbCity.Text.Length > 0) &&
                 (cbbCity.Text != CSTR_NON_USE))
             {
-                _SelectLevel |= 1;//市区町村
+                selectLevel |= 1;//市区町村
                 // For a city selection, only the first matched code is used to look up the full
                 // name path from the cached lists.
                 string[] tmp = _StrSelectCityCode.Split(',');
@@ -1613,7 +1579,7 @@ namespace patmap
 
                 if (index < 0)
                 {
-                    _CityName += cbbCity.Text;
+                    dispCityName += cbbCity.Text;
                 }
                 else
                 {
@@ -1628,15 +1594,15 @@ namespace patmap
                             cityname[jci] = _CityNameInfoListArray[jci][index];
                             if (jci == 0)
                             {
-                                _SelectLevel |= 8;
+                                selectLevel |= 8;
                             }
                             else if (jci == 1)
                             {
-                                _SelectLevel |= 4;
+                                selectLevel |= 4;
                             }
                             else if (jci == 2)
                             {
-                                _SelectLevel |= 2;
+                                selectLevel |= 2;
                             }
                         }
                         else
@@ -1646,7 +1612,7 @@ namespace patmap
                     }
                     // The name is rebuilt from the cache as prefecture, subprefecture, district,
                     // city, ward. This replaces the text gathered from the combos.
-                    _CityName = cityname[0] +
+                    dispCityName = cityname[0] +
                                 cityname[1] +
                                 cityname[2] +
                                 cityname[3] +
@@ -1655,8 +1621,8 @@ namespace patmap
 
             }
 
-            frmCityInfo frmcinfo = new frmCityInfo(this, _StrSelectCityCode, _SelectLevel);
-            frmcinfo.DispCityName = _CityName;
+            frmCityInfo frmcinfo = new frmCityInfo(this, _StrSelectCityCode, selectLevel);
+            frmcinfo.DispCityName = dispCityName;
             frmcinfo.Show();
         }
 
@@ -1684,9 +1650,8 @@ namespace patmap
             }
             // LEV is a per-feature display level from the shapefile attributes. 0 or a non-numeric
             // value suppresses the label entirely.
-            string sCityCodeLabel = ((DataRow)row)["F_CODE"].ToString();
-            string sLevelLabel = ((DataRow)row)["LEV"].ToString();
-            string sCityNameLabel = "";
+            string sCityCodeLabel = row["F_CODE"].ToString();
+            string sLevelLabel = row["LEV"].ToString();
 
             //市町村コードが空であれば""を返す
             if (sCityCodeLabel.Length == 0)
@@ -1695,13 +1660,13 @@ namespace patmap
             }
             //市町村コードが数値であるか判定し、数値でなければ""を返す
             int iCityCodeLabel = 0;
-            if (!(int.TryParse(sCityCodeLabel, out iCityCodeLabel)))
+            if (!int.TryParse(sCityCodeLabel, out iCityCodeLabel))
             {
                 return "";
             }
 
             int iLevelLabel = 0;
-            if (!(int.TryParse(sLevelLabel, out iLevelLabel)))
+            if (!int.TryParse(sLevelLabel, out iLevelLabel))
             {
                 return "";
             }
@@ -1738,12 +1703,12 @@ namespace patmap
             }
 
             //北海道と大都市を含む都府県の表示レベルを調整する
-            int just = iCityCodeLabel / 1000;
-            // just is the prefecture number taken from the code, e.g. 27100 / 1000 = 27. Hokkaido
+            int kenNo = iCityCodeLabel / 1000;
+            // kenNo is the prefecture number taken from the code, e.g. 27100 / 1000 = 27. Hokkaido
             // (1) is raised one level. In the listed metropolitan prefectures, every municipality
             // is lowered one level unless it is one of the listed codes or is already below level
             // 3.
-            switch (just)
+            switch (kenNo)
             {
                 //北海道
                 case 1:
@@ -1786,15 +1751,15 @@ namespace patmap
             }
 
             //地図画面の縦横サイズ（ピクセル）が大きくなったら、表示レベルを上げる
-            if (picJapan.Width + picJapan.Height > 800 * 2 + 579 * 2)
+            if (picJapan.Width + picJapan.Height > C_PICT_DEFAULT_WIDTH * 2 + C_PICT_DEFAULT_HEIGHT * 2)
             {
                 iLevelLabel += 3;
             }
-            else if (picJapan.Width + picJapan.Height > 800 * 1.5 + 579 * 1.5)
+            else if (picJapan.Width + picJapan.Height > C_PICT_DEFAULT_WIDTH * 1.5 + C_PICT_DEFAULT_HEIGHT * 1.5)
             {
                 iLevelLabel += 2;
             }
-            else if (picJapan.Width + picJapan.Height > 800 * 1.2 + 579 * 1.2)
+            else if (picJapan.Width + picJapan.Height > C_PICT_DEFAULT_WIDTH * 1.2 + C_PICT_DEFAULT_HEIGHT * 1.2)
             {
                 iLevelLabel++;
             }
@@ -1828,9 +1793,7 @@ namespace patmap
             {
                 return "";
             }
-            sCityNameLabel = _CityNameInfoListArray[3][index];
-
-            return sCityNameLabel;
+            return _CityNameInfoListArray[3][index];
         }
 
         //**************************************************
@@ -1850,7 +1813,7 @@ namespace patmap
             LabelLayer layListLabel = (LabelLayer)_Map.Layers[2];
             // The delegate is attached here and not at load time. Labels therefore only start
             // appearing after the first UpdateMapSize call, which Form1_Shown makes.
-            layListLabel.LabelStringDelegate = (new LabelLayer.GetLabelMethod(LabelDelegate));
+            layListLabel.LabelStringDelegate = LabelDelegate;
 
             //表示レイヤの更新
             int i = 0;  //汎用ループカウンタ
@@ -1905,9 +1868,7 @@ namespace patmap
         private void Form1_Shown(object sender, EventArgs e)
         {
             UpdateMapSize(_Map.Zoom);
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
         }
 
         private void Form1_SizeChanged(object sender, EventArgs e)
@@ -1948,9 +1909,7 @@ namespace patmap
             UpdateMapSize(_BaseZoom / Math.Pow(C_MAP_SIZE_RATE, i));
             _Map.Center.X = centerX;
             _Map.Center.Y= centerY;
-            Image image;
-            image = _Map.GetMap();
-            picJapan.Image = image;
+            picJapan.Image = _Map.GetMap();
         }
 
         public string GetSelectRangeCityCode()
@@ -2010,14 +1969,12 @@ namespace patmap
             if (_StrSelectCityCode.Length > 0 && cbbInfoMapDraw.SelectedIndex >= 0 &&
                 cbbInfoMapDrawSub.SelectedIndex >= 0)
             {
-                button1_Click(sender, e);
+                btnDrawMapInfo_Click(sender, e);
             }
             else
             {
                 UpdateMapSize(_Map.Zoom);
-                Image image;
-                image = _Map.GetMap();
-                picJapan.Image = image;
+                picJapan.Image = _Map.GetMap();
             }
         }
 
@@ -2037,14 +1994,12 @@ namespace patmap
             if (_StrSelectCityCode.Length > 0 && cbbInfoMapDraw.SelectedIndex >= 0 &&
                 cbbInfoMapDrawSub.SelectedIndex >= 0)
             {
-                button1_Click(sender, e);
+                btnDrawMapInfo_Click(sender, e);
             }
             else
             {
                 UpdateMapSize(_Map.Zoom);
-                Image image;
-                image = _Map.GetMap();
-                picJapan.Image = image;
+                picJapan.Image = _Map.GetMap();
             }
         }
     }

@@ -132,10 +132,10 @@ namespace patmap.Tests
             Ui.Run(() =>
             {
                 Form1 f = Ui.StartFresh();
-                Assert.StartsWith("注意:リストボックスから統計情報を選択してください", Ui.Message(() => Ui.Click(f, "button1_Click")));
+                Assert.StartsWith("注意:リストボックスから統計情報を選択してください", Ui.Message(() => Ui.Click(f, "btnDrawMapInfo_Click")));
 
                 Ui.Choose(f, "cbbInfoMapDraw", 0);
-                Ui.Click(f, "button1_Click");
+                Ui.Click(f, "btnDrawMapInfo_Click");
                 Ui.Pump(300);
                 Assert.Equal("200000以上", Legend(f, 1, 2).Text);
                 Assert.Equal("100000～199999", Legend(f, 2, 2).Text);
@@ -146,7 +146,7 @@ namespace patmap.Tests
                 Assert.Equal(0, CountPixels(MapImage(f), Color.Green));
                 Assert.True(f.Enabled);
                 Assert.False(Ui.Get<Form>(f, "_frmUpdating").Visible);
-                Ui.Click(f, "button1_Click");   // the 更新中 window comes and goes again
+                Ui.Click(f, "btnDrawMapInfo_Click");   // the 更新中 window comes and goes again
                 Ui.Pump(300);
                 Assert.True(f.Enabled);
                 Assert.False(Ui.Get<Form>(f, "_frmUpdating").Visible);
@@ -154,7 +154,7 @@ namespace patmap.Tests
                 // Only the chosen area: the other prefectures keep the plain colour.
                 Ui.Get<CheckBox>(f, "chkMapAll").Checked = false;
                 Ui.Choose(f, "cbbKen", "北海道");
-                Ui.Click(f, "button1_Click");
+                Ui.Click(f, "btnDrawMapInfo_Click");
                 var ranges = Ui.Get<ST_MAP_RANGE[]>(f.GetInfoMapDraw(), "_stMapRange");
                 string[] codes = string.Concat(ranges.Select(r => r._StrSelectCityCode)).TrimEnd(',').Split(',');
                 Assert.Contains("01204", codes);
@@ -263,7 +263,7 @@ namespace patmap.Tests
                     fields[0].Text = "150000";
                     fields[1].Text = "80000";                          // the second range: min, then max
                     Ui.Click(d, "btnOK_Click");
-                }, () => Ui.Click(f, "button1_Click"));
+                }, () => Ui.Click(f, "btnDrawMapInfo_Click"));
                 Assert.Equal("150000以上", Legend(f, 1, 2).Text);
                 Assert.Equal("80000～199999", Legend(f, 2, 2).Text);
 
@@ -272,7 +272,7 @@ namespace patmap.Tests
                 {
                     Ui.Get<Panel>(d, "pnlRange").Controls.OfType<ExTextBox.NumericTextBox>().First().Text = "1";
                     Ui.Click(d, "btnCancel_Click");
-                }, () => Ui.Click(f, "button1_Click"));
+                }, () => Ui.Click(f, "btnDrawMapInfo_Click"));
                 Assert.Equal("150000以上", Legend(f, 1, 2).Text);
             });
         }
@@ -408,7 +408,7 @@ namespace patmap.Tests
                 // Tokyo's wards are drawn as one: each takes 東京特別区部's (13100) range.
                 Ui.Choose(f, "cbbKen", "東京都");
                 Ui.Choose(f, "cbbInfoMapDraw", 0);
-                Ui.Click(f, "button1_Click");
+                Ui.Click(f, "btnDrawMapInfo_Click");
                 var table = new SharpMap.Data.FeatureDataTable();
                 table.Columns.Add("F_CODE");
                 var ward = (SharpMap.Data.FeatureDataRow)table.NewRow();

@@ -207,7 +207,7 @@ namespace patmap.Tests
                     fields[0].Text = "25.5";
                     fields[1].Text = "1.2.3";
                     Ui.Click(d, "btnOK_Click");
-                }, () => Ui.Click(f, "button1_Click"));
+                }, () => Ui.Click(f, "btnDrawMapInfo_Click"));
                 Assert.Equal(255, f.GetCurrentRangeColor(0).m_Min);
                 Assert.Equal(210, f.GetCurrentRangeColor(1).m_Min);
                 Assert.Equal("25.5以上", Ui.Get<Label>(f, "lbl_Color1_2").Text);
