@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO.Compression;
 using System.Windows.Forms;
-using System.Drawing.Imaging;
-using ExTextBox;
 using System.Diagnostics;
 using System.Threading;
 
@@ -104,8 +101,7 @@ namespace patmap
             this._IsThreadCancel = false;
             this._ThreadMode = clsDefCommon.enmThreadMode.ENUM_THREAD_MODE_NONE;
 
-            clsInfoMapDraw clsIMD;
-            clsIMD = pParent.GetInfoMapDraw();
+            clsInfoMapDraw clsIMD = pParent.GetInfoMapDraw();
 
             // 自治体マスタ & 各種統計テーブルの 項目名 - セル名を取得開始
             _StCityInfo = new ST_CITY_INFO[clsIMD.GetInfoMapTableLength() + 11]; // '11' is 自治体マスタの要素数
@@ -117,7 +113,7 @@ namespace patmap
             if ((this._SelectMode & 8) == 8)
             {
                 // 都道府県名
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属都道府県名", "自治体テーブル", "KEN_NAME", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属都道府県名", "自治体テーブル", "KEN_NAME", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
             }
 
@@ -125,13 +121,13 @@ namespace patmap
             if ((this._SelectMode & 4) == 4)
             {
                 // 支庁名
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属支庁名", "自治体テーブル", "SHICHO_NAME", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属支庁名", "自治体テーブル", "SHICHO_NAME", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
                 // 支庁名(ふりがな)
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属支庁名(ふりがな)", "自治体テーブル", "SHICHO_FURI", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属支庁名(ふりがな)", "自治体テーブル", "SHICHO_FURI", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
                 // 支庁名（英字）
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属支庁名（英字）", "自治体テーブル", "SHICHO_RUBY", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属支庁名（英字）", "自治体テーブル", "SHICHO_RUBY", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
             }
 
@@ -139,13 +135,13 @@ namespace patmap
             if ((this._SelectMode & 2) == 2)
             {
                 // 所属郡名
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属郡名", "自治体テーブル", "GUN_NAME", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属郡名", "自治体テーブル", "GUN_NAME", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
                 // 所属郡名(ふりがな)
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属郡名(ふりがな)", "自治体テーブル", "GUN_FURI", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属郡名(ふりがな)", "自治体テーブル", "GUN_FURI", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
                 // 所属郡名（英字）
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属郡名（英字）", "自治体テーブル", "GUN_RUBY", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("所属郡名（英字）", "自治体テーブル", "GUN_RUBY", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
             }
 
@@ -153,16 +149,16 @@ namespace patmap
             if ((this._SelectMode & 1) == 1)
             {
                 // 市区町村コード
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("市区町村コード", "自治体テーブル", "CITY_CODE", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("市区町村コード", "自治体テーブル", "CITY_CODE", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
                 // 市区町村名
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("市区町村名", "自治体テーブル", "CITY_NAME", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("市区町村名", "自治体テーブル", "CITY_NAME", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
                 // 市区町村名(ふりがな)
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("市区町村名(ふりがな)", "自治体テーブル", "CITY_FURI", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("市区町村名(ふりがな)", "自治体テーブル", "CITY_FURI", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
                 // 市区町村名（英字）
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("市区町村名（英字）", "自治体テーブル", "CITY_RUBY", "", 0, "");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO("市区町村名（英字）", "自治体テーブル", "CITY_RUBY", "", CINT_INFO_KIND_NAME, "");
                 intArrPlus++;
             }
             string strTableName;
@@ -175,18 +171,18 @@ namespace patmap
             for (int i = 0; i < stIMD_PERSON.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(0, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PERSON.m_MainItem + "=" + stIMD_PERSON.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PERSON.m_MainItem + "=" + stIMD_PERSON.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 intArrPlus++;
             }
 
-            // 面積
+            // 人口/総世帯比
             if ((this._SelectMode & 1) == 1)
             {
-                ST_INFO_MAP_DRAW stIMD_AREA = clsIMD.GetStInfoMapDrawData(1);
-                for (int i = 0; i < stIMD_AREA.m_SubItems.Length; i++)
+                ST_INFO_MAP_DRAW stIMD_PERSON_RATIO = clsIMD.GetStInfoMapDrawData(1);
+                for (int i = 0; i < stIMD_PERSON_RATIO.m_SubItems.Length; i++)
                 {
                     clsIMD.GetTableColName(clsIMD.ConvTableIndex(1, i), out strTableName, out strColName);
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_AREA.m_MainItem + "=" + stIMD_AREA.m_SubItems[i], strTableName, strColName, "...,-", 2, "0.00");
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PERSON_RATIO.m_MainItem + "=" + stIMD_PERSON_RATIO.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_RATE, "0.00");
                     intArrPlus++;
                 }
             }
@@ -196,157 +192,153 @@ namespace patmap
             for (int i = 0; i < stIMD_PERSON_DENSITY.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(14, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PERSON_DENSITY.m_MainItem + "=" + stIMD_PERSON_DENSITY.m_SubItems[i], strTableName, strColName, "...,-", 2, "0.00");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PERSON_DENSITY.m_MainItem + "=" + stIMD_PERSON_DENSITY.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_RATE, "0.00");
                 intArrPlus++;
             }
 
-            // ユーザ種別
-            ST_INFO_MAP_DRAW stIMD_USERKIND = clsIMD.GetStInfoMapDrawData(2);
-            for (int i = 0; i < stIMD_USERKIND.m_SubItems.Length; i++)
+            // 農業産出額
+            ST_INFO_MAP_DRAW stIMD_AGRICULTURE = clsIMD.GetStInfoMapDrawData(2);
+            for (int i = 0; i < stIMD_AGRICULTURE.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(2, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_USERKIND.m_MainItem + "=" + stIMD_USERKIND.m_SubItems[i], strTableName, strColName, "x,-", 1, "###,###,##0");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_AGRICULTURE.m_MainItem + "=" + stIMD_AGRICULTURE.m_SubItems[i], strTableName, strColName, "x,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 intArrPlus++;
             }
 
-            // 料金体系
-            ST_INFO_MAP_DRAW stIMD_CONTRACTTYPE = clsIMD.GetStInfoMapDrawData(3);
-            for (int i = 0; i < stIMD_CONTRACTTYPE.m_SubItems.Length; i++)
+            // 商業・卸売業
+            ST_INFO_MAP_DRAW stIMD_WHOLESALE = clsIMD.GetStInfoMapDrawData(3);
+            for (int i = 0; i < stIMD_WHOLESALE.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(3, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_CONTRACTTYPE.m_MainItem + "=" + stIMD_CONTRACTTYPE.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,##0");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_WHOLESALE.m_MainItem + "=" + stIMD_WHOLESALE.m_SubItems[i], strTableName, strColName, "X,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 intArrPlus++;
             }
 
-            // オプション加入状況
-            ST_INFO_MAP_DRAW stIMD_OPTIONUSE = clsIMD.GetStInfoMapDrawData(4);
-            for (int i = 0; i < stIMD_OPTIONUSE.m_SubItems.Length; i++)
+            // 商業・小売業
+            ST_INFO_MAP_DRAW stIMD_RETAIL = clsIMD.GetStInfoMapDrawData(4);
+            for (int i = 0; i < stIMD_RETAIL.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(4, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_OPTIONUSE.m_MainItem + "=" + stIMD_OPTIONUSE.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,##0");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_RETAIL.m_MainItem + "=" + stIMD_RETAIL.m_SubItems[i], strTableName, strColName, "X,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 intArrPlus++;
             }
 
-            // 入都客/月
-            ST_INFO_MAP_DRAW stIMD_INCITYUSERCOUNT = clsIMD.GetStInfoMapDrawData(11);
-            for (int i = 0; i < stIMD_INCITYUSERCOUNT.m_SubItems.Length; i++)
+            // 販売店
+            ST_INFO_MAP_DRAW stIMD_SHOP = clsIMD.GetStInfoMapDrawData(11);
+            for (int i = 0; i < stIMD_SHOP.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(11, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_INCITYUSERCOUNT.m_MainItem + "=" + stIMD_INCITYUSERCOUNT.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_SHOP.m_MainItem + "=" + stIMD_SHOP.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 intArrPlus++;
             }
 
-            // パケットデータ量GB/月
-            ST_INFO_MAP_DRAW stIMD_PACKETDATACOUNT = clsIMD.GetStInfoMapDrawData(5);
-            for (int i = 0; i < stIMD_PACKETDATACOUNT.m_SubItems.Length; i++)
+            // 製造業
+            ST_INFO_MAP_DRAW stIMD_MANUFACTURING = clsIMD.GetStInfoMapDrawData(5);
+            for (int i = 0; i < stIMD_MANUFACTURING.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(5, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PACKETDATACOUNT.m_MainItem + "=" + stIMD_PACKETDATACOUNT.m_SubItems[i], strTableName, strColName, "X,-", 1, "###,###,##0");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_MANUFACTURING.m_MainItem + "=" + stIMD_MANUFACTURING.m_SubItems[i], strTableName, strColName, "X,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 intArrPlus++;
             }
 
-            // 契約者あたりパケットデータ通信量
+            // 財政指標
             if ((this._SelectMode & 1) == 1)
             {
-                ST_INFO_MAP_DRAW stIMD_PACKETDATACOUNT_PERUSER = clsIMD.GetStInfoMapDrawData(6);
-                for (int i = 0; i < stIMD_PACKETDATACOUNT_PERUSER.m_SubItems.Length; i++)
+                ST_INFO_MAP_DRAW stIMD_FINANCE = clsIMD.GetStInfoMapDrawData(6);
+                for (int i = 0; i < stIMD_FINANCE.m_SubItems.Length; i++)
                 {
                     clsIMD.GetTableColName(clsIMD.ConvTableIndex(6, i), out strTableName, out strColName);
                     string strFormat = "";
                     // Sub-item 0 is shown with two decimals and every other sub-item with one.
                     switch (i)
                     {
-                        case 0:  // パケット通信量/契約者(KB)
+                        case 0:  // 財政力指数
                             strFormat = "0.00";
                             break;
                         default:
                             strFormat = "0.0";
                             break;
                     }
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_PACKETDATACOUNT_PERUSER.m_MainItem + "=" + stIMD_PACKETDATACOUNT_PERUSER.m_SubItems[i], strTableName, strColName, "...,,-", 2, strFormat);
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_FINANCE.m_MainItem + "=" + stIMD_FINANCE.m_SubItems[i], strTableName, strColName, "...,,-", CINT_INFO_KIND_RATE, strFormat);
                     intArrPlus++;
                 }
             }
 
-            // 基地局数
-            ST_INFO_MAP_DRAW stIMD_STATIONCOUNT = clsIMD.GetStInfoMapDrawData(7);
-            for (int i = 0; i < stIMD_STATIONCOUNT.m_SubItems.Length; i++)
+            // 自然環境
+            ST_INFO_MAP_DRAW stIMD_NATURE = clsIMD.GetStInfoMapDrawData(7);
+            for (int i = 0; i < stIMD_NATURE.m_SubItems.Length; i++)
             {
-                string strFormat = "0.00";
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(7, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_STATIONCOUNT.m_MainItem + "=" + stIMD_STATIONCOUNT.m_SubItems[i], strTableName, strColName, "...,-", 2, strFormat);
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_NATURE.m_MainItem + "=" + stIMD_NATURE.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_RATE, "0.00");
                 intArrPlus++;
             }
 
-            // データ通信速度(平成27年度)
-            ST_INFO_MAP_DRAW stIMD_DATA_SPEED = clsIMD.GetStInfoMapDrawData(8);
-            for (int i = 0; i < stIMD_DATA_SPEED.m_SubItems.Length; i++)
+            // 医療
+            ST_INFO_MAP_DRAW stIMD_MEDICAL = clsIMD.GetStInfoMapDrawData(8);
+            for (int i = 0; i < stIMD_MEDICAL.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(8, i), out strTableName, out strColName);
                 // In this group sub-items 0 to 5 are summed counts and the rest are
                 // single-municipality values with two decimals.
                 if (0 <= i && i <= 5)
                 {
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_DATA_SPEED.m_MainItem + "=" + stIMD_DATA_SPEED.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_MEDICAL.m_MainItem + "=" + stIMD_MEDICAL.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 }
                 else
                 {
-                    string wFormat = "0.00";
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_DATA_SPEED.m_MainItem + "=" + stIMD_DATA_SPEED.m_SubItems[i], strTableName, strColName, "...,-", 2, wFormat);
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_MEDICAL.m_MainItem + "=" + stIMD_MEDICAL.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_RATE, "0.00");
                 }
                 intArrPlus++;
             }
 
-            // インターネットの接続サービス(平成27年度)
-            ST_INFO_MAP_DRAW stIMD_INET_PROVIDER = clsIMD.GetStInfoMapDrawData(9);
-            for (int i = 0; i < stIMD_INET_PROVIDER.m_SubItems.Length; i++)
+            // 安全
+            ST_INFO_MAP_DRAW stIMD_SAFETY = clsIMD.GetStInfoMapDrawData(9);
+            for (int i = 0; i < stIMD_SAFETY.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(9, i), out strTableName, out strColName);
                 // Here only sub-items 0 to 2 are counts.
                 if (0 <= i && i <= 2)
                 {
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_INET_PROVIDER.m_MainItem + "=" + stIMD_INET_PROVIDER.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_SAFETY.m_MainItem + "=" + stIMD_SAFETY.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 }
                 else
                 {
-                    string wFormat = "0.00";
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_INET_PROVIDER.m_MainItem + "=" + stIMD_INET_PROVIDER.m_SubItems[i], strTableName, strColName, "...,-", 2, wFormat);
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_SAFETY.m_MainItem + "=" + stIMD_SAFETY.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_RATE, "0.00");
                 }
                 intArrPlus++;
             }
 
-            // スマホ等APR(平成27年度)
-            ST_INFO_MAP_DRAW stIMD_SNS_APR = clsIMD.GetStInfoMapDrawData(10);
-            for (int i = 0; i < stIMD_SNS_APR.m_SubItems.Length; i++)
+            // 労働
+            ST_INFO_MAP_DRAW stIMD_LABOR = clsIMD.GetStInfoMapDrawData(10);
+            for (int i = 0; i < stIMD_LABOR.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(10, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_SNS_APR.m_MainItem + "=" + stIMD_SNS_APR.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_LABOR.m_MainItem + "=" + stIMD_LABOR.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 intArrPlus++;
             }
 
-            // Web系(平成27年度)
-            ST_INFO_MAP_DRAW stIMD_WEB_ACCESS = clsIMD.GetStInfoMapDrawData(12);
-            for (int i = 0; i < stIMD_WEB_ACCESS.m_SubItems.Length; i++)
+            // 教育
+            ST_INFO_MAP_DRAW stIMD_EDUCATION = clsIMD.GetStInfoMapDrawData(12);
+            for (int i = 0; i < stIMD_EDUCATION.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(12, i), out strTableName, out strColName);
-                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_WEB_ACCESS.m_MainItem + "=" + stIMD_WEB_ACCESS.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
+                this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_EDUCATION.m_MainItem + "=" + stIMD_EDUCATION.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 intArrPlus++;
             }
 
-            // 移動系(平成27年度)
-            ST_INFO_MAP_DRAW stIMD_MOVE_Trip = clsIMD.GetStInfoMapDrawData(13);
-            for (int i = 0; i < stIMD_MOVE_Trip.m_SubItems.Length; i++)
+            // 道路
+            ST_INFO_MAP_DRAW stIMD_ROAD = clsIMD.GetStInfoMapDrawData(13);
+            for (int i = 0; i < stIMD_ROAD.m_SubItems.Length; i++)
             {
                 clsIMD.GetTableColName(clsIMD.ConvTableIndex(13, i), out strTableName, out strColName);
                 // Here only sub-items 0 to 3 are counts.
                 if (i <= 3)
                 {
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_MOVE_Trip.m_MainItem + "=" + stIMD_MOVE_Trip.m_SubItems[i], strTableName, strColName, "...,-", 1, "###,###,##0");
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_ROAD.m_MainItem + "=" + stIMD_ROAD.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_VALUE, "###,###,##0");
                 }
                 else
                 {
-                    string wFormat = "0.00";
-                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_MOVE_Trip.m_MainItem + "=" + stIMD_MOVE_Trip.m_SubItems[i], strTableName, strColName, "...,-", 2, wFormat);
+                    this._StCityInfo[intArrPlus] = new ST_CITY_INFO(stIMD_ROAD.m_MainItem + "=" + stIMD_ROAD.m_SubItems[i], strTableName, strColName, "...,-", CINT_INFO_KIND_RATE, "0.00");
                 }
                 intArrPlus++;
             }
@@ -408,7 +400,6 @@ namespace patmap
                     // 違反文字列データ混入対策
                     arrSelectCityCode[i] = long.Parse(arrSelectCityCode[i]).ToString();
                 }
-                string strSelectSQL = "";
                 int i_WHILE_BASE = 0;
                 int i_WHILE_NAME_CODE = 0;
                 int i_WHILE_NAMEVALUE = 0;
@@ -424,15 +415,13 @@ namespace patmap
                     // that item, so the order of the passes matters.
                     for (i_WHILE_NAME_CODE = 1; i_WHILE_NAME_CODE <= 2; i_WHILE_NAME_CODE++)
                     {
-                        strSelectSQL = "";
                         if (i_WHILE_NAME_CODE == 1)
                         {
-                            strSelectSQL = _StCityInfo[i_WHILE_BASE].m_DispItemName;
-                            lvSrtItems[i_WHILE_BASE] = new ListViewItem(strSelectSQL);
+                            lvSrtItems[i_WHILE_BASE] = new ListViewItem(_StCityInfo[i_WHILE_BASE].m_DispItemName);
                         }
                         else
                         {
-                            List<string>[] listCityInes = { new List<string>() };
+                            List<string>[] listCityValues = { new List<string>() };
 
                             long lgSum = 0;
                             string strAddAmount = "";
@@ -450,19 +439,19 @@ namespace patmap
                                 // 違反文字列データ混入対策
                                 if ((arrSelectCityCode[i_WHILE_NAMEVALUE].Length > 0 && (_SelectMode & 0x07) > 0) ||
                                     !IsCityCodeKu(arrSelectCityCode[i_WHILE_NAMEVALUE], true))
-                                {   // 東京２３区を含む元号市
+                                {   // 東京２３区を含む政令市
 
                                     strSQL = string.Format("Select {0} FROM {1} WHERE CITY_CODE = {2}",
                                        _StCityInfo[i_WHILE_BASE].m_ColName, _StCityInfo[i_WHILE_BASE].m_TableName, arrSelectCityCode[i_WHILE_NAMEVALUE]);
                                     // Only the first row and the first column of the result are
                                     // read below.
-                                    _clsSqliteAccess.GetListTableDBInfo(strSQL, out listCityInes, listCityInes.Length);
+                                    _clsSqliteAccess.GetListTableDBInfo(strSQL, out listCityValues, listCityValues.Length);
 
                                     // Names are taken from the first queried municipality only;
                                     // the break stops further queries.
                                     if (_StCityInfo[i_WHILE_BASE].m_InfoKind == CINT_INFO_KIND_NAME)
                                     {
-                                        strAddAmount = listCityInes[0][0];
+                                        strAddAmount = listCityValues[0][0];
                                         break;
                                     }
                                     else if (_StCityInfo[i_WHILE_BASE].m_InfoKind == CINT_INFO_KIND_VALUE)
@@ -473,7 +462,7 @@ namespace patmap
                                         // stays empty. Example: "1200", "-", "800" gives "2,000".
                                         try
                                         {
-                                            lgSum += long.Parse(listCityInes[0][0]);
+                                            lgSum += long.Parse(listCityValues[0][0]);
                                             strAddAmount = lgSum.ToString(_StCityInfo[i_WHILE_BASE].m_ValueFormat);
                                         }
                                         catch (Exception)
@@ -487,7 +476,7 @@ namespace patmap
                                         // the text empty.
                                         try
                                         {
-                                            strAddAmount = double.Parse(listCityInes[0][0]).ToString(_StCityInfo[i_WHILE_BASE].m_ValueFormat);
+                                            strAddAmount = double.Parse(listCityValues[0][0]).ToString(_StCityInfo[i_WHILE_BASE].m_ValueFormat);
                                         }
                                         catch
                                         {
@@ -512,7 +501,7 @@ namespace patmap
                     }
 
                     // tool進捗
-                    this.backgroundWorker1.ReportProgress((int)(i_WHILE_BASE * 100 / _StCityInfoFactSize));
+                    this.backgroundWorker1.ReportProgress(i_WHILE_BASE * 100 / _StCityInfoFactSize);
                 }
                 return;
             }
@@ -619,19 +608,19 @@ namespace patmap
                 string[] arrSelectCityCode = _StrSelectCityCode.Substring(0, _StrSelectCityCode.Length - 1).Split(',');
                 // The prefecture part is taken from the raw text before parsing, so a leading zero
                 // is kept, e.g. "01101" gives "01".
-                string strSlpitPrefec = arrSelectCityCode[0].Substring(0, 2);
+                string strSplitPrefec = arrSelectCityCode[0].Substring(0, 2);
 
                 // 違反文字列データ混入対策
                 arrSelectCityCode[0] = long.Parse(arrSelectCityCode[0]).ToString();
 
-                List<string>[] listCityInes = { new List<string>() };
+                List<string>[] listCityValues = { new List<string>() };
                 string strSQL = string.Format("Select {0} FROM {1} WHERE CITY_CODE = {2}",
                                        "CITY_RUBY", "自治体テーブル", arrSelectCityCode[0]);
-                _clsSqliteAccess.GetListTableDBInfo(strSQL, out listCityInes, listCityInes.Length);
+                _clsSqliteAccess.GetListTableDBInfo(strSQL, out listCityValues, listCityValues.Length);
                 // Only the text before the first '-' of CITY_RUBY is used in the file name.
-                string[] strRuby = listCityInes[0][0].Split('-');
+                string[] strRuby = listCityValues[0][0].Split('-');
 
-                _LinkURL = "http://citystats.example/CITY/" + strSlpitPrefec + "/" + arrSelectCityCode[0] + "/" + arrSelectCityCode[0] + "_" + strRuby[0] + "_base.html";
+                _LinkURL = "http://citystats.example/CITY/" + strSplitPrefec + "/" + arrSelectCityCode[0] + "/" + arrSelectCityCode[0] + "_" + strRuby[0] + "_base.html";
             }
             else
             {
@@ -689,7 +678,7 @@ namespace patmap
             // Process.Start with a URL opens it in the default handler (on Unix, xdg-open does).
             // _LinkURL is set only when the link is visible.
             lblLink.LinkVisited = true;
-            // Default の Brouser で表示する
+            // Default の Browser で表示する
             // Mono は URL を xdg-open に渡さないため、Unix では xdg-open に直接渡す
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
