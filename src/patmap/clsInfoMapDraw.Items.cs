@@ -3,10 +3,6 @@ using SharpMap;
 using SharpMap.Layers;
 using System.Collections.Generic;//リストを使う場合必要
 
-
-
-using System.Collections;//ArrayListに必要
-
 namespace patmap
 {
 	// 集計レイヤー名情報クラス
@@ -404,32 +400,32 @@ namespace patmap
 			// resizing both arrays, or the loop will overrun or leave null slots. SetInfo is
 			// called on array elements directly, which only works because ST_NAME_LONG_AND_SHORT
 			// is a value type.
-			ST_NAME_LONG_AND_SHORT[] pManufacturingNames = new ST_NAME_LONG_AND_SHORT[25];
-			pManufacturingNames[0].SetInfo("製造業総合", "総合");
-			pManufacturingNames[1].SetInfo("食料品製造業", "食料品");
-			pManufacturingNames[2].SetInfo("飲料・たばこ・飼料製造業総合", "飲料煙草飼料");
-			pManufacturingNames[3].SetInfo("繊維工業（衣服、その他の繊維製品を除く）総合", "繊維(衣服以外)");
-			pManufacturingNames[4].SetInfo("衣服・その他の繊維製品製造業総合", "衣服等");
-			pManufacturingNames[5].SetInfo("木材・木製品製造業（家具を除く）総合", "木材等");
-			pManufacturingNames[6].SetInfo("家具・装備品製造業総合", "家具装備品");
-			pManufacturingNames[7].SetInfo("パルプ・紙・紙加工品製造業総合", "ﾊﾟﾙﾌﾟ紙");
-			pManufacturingNames[8].SetInfo("印刷・同関連業総合", "印刷");
-			pManufacturingNames[9].SetInfo("化学工業総合", "化学工業");
-			pManufacturingNames[10].SetInfo("石油製品・石炭製品製造業総合", "石油");
-			pManufacturingNames[11].SetInfo("プラスチック製品製造業（別掲を除く）総合", "プラスチック");
-			pManufacturingNames[12].SetInfo("ゴム製品製造業総合", "ゴム");
-			pManufacturingNames[13].SetInfo("なめし革・同製品・毛皮製造業総合", "なめし皮毛皮");
-			pManufacturingNames[14].SetInfo("窯業・土石製品製造業総合", "窯土石");
-			pManufacturingNames[15].SetInfo("鉄鋼業総合", "鉄鋼業");
-			pManufacturingNames[16].SetInfo("非鉄金属製造業総合", "非鉄金属");
-			pManufacturingNames[17].SetInfo("金属製品製造業総合", "金属");
-			pManufacturingNames[18].SetInfo("一般機械器具製造業総合", "一般機械");
-			pManufacturingNames[19].SetInfo("電気機械器具製造業", "電気機械");
-			pManufacturingNames[20].SetInfo("情報通信機械器具製造業", "情報通信機械");
-			pManufacturingNames[21].SetInfo("電子部品・デバイス製造業", "電子部品");
-			pManufacturingNames[22].SetInfo("輸送用機械器具製造業", "輸送機械");
-			pManufacturingNames[23].SetInfo("精密機械器具製造業", "精密機械");
-			pManufacturingNames[24].SetInfo("その他の製造業", "その他");
+			ST_NAME_LONG_AND_SHORT[] manufacturingNames = new ST_NAME_LONG_AND_SHORT[25];
+			manufacturingNames[0].SetInfo("製造業総合", "総合");
+			manufacturingNames[1].SetInfo("食料品製造業", "食料品");
+			manufacturingNames[2].SetInfo("飲料・たばこ・飼料製造業総合", "飲料煙草飼料");
+			manufacturingNames[3].SetInfo("繊維工業（衣服、その他の繊維製品を除く）総合", "繊維(衣服以外)");
+			manufacturingNames[4].SetInfo("衣服・その他の繊維製品製造業総合", "衣服等");
+			manufacturingNames[5].SetInfo("木材・木製品製造業（家具を除く）総合", "木材等");
+			manufacturingNames[6].SetInfo("家具・装備品製造業総合", "家具装備品");
+			manufacturingNames[7].SetInfo("パルプ・紙・紙加工品製造業総合", "ﾊﾟﾙﾌﾟ紙");
+			manufacturingNames[8].SetInfo("印刷・同関連業総合", "印刷");
+			manufacturingNames[9].SetInfo("化学工業総合", "化学工業");
+			manufacturingNames[10].SetInfo("石油製品・石炭製品製造業総合", "石油");
+			manufacturingNames[11].SetInfo("プラスチック製品製造業（別掲を除く）総合", "プラスチック");
+			manufacturingNames[12].SetInfo("ゴム製品製造業総合", "ゴム");
+			manufacturingNames[13].SetInfo("なめし革・同製品・毛皮製造業総合", "なめし皮毛皮");
+			manufacturingNames[14].SetInfo("窯業・土石製品製造業総合", "窯土石");
+			manufacturingNames[15].SetInfo("鉄鋼業総合", "鉄鋼業");
+			manufacturingNames[16].SetInfo("非鉄金属製造業総合", "非鉄金属");
+			manufacturingNames[17].SetInfo("金属製品製造業総合", "金属");
+			manufacturingNames[18].SetInfo("一般機械器具製造業総合", "一般機械");
+			manufacturingNames[19].SetInfo("電気機械器具製造業", "電気機械");
+			manufacturingNames[20].SetInfo("情報通信機械器具製造業", "情報通信機械");
+			manufacturingNames[21].SetInfo("電子部品・デバイス製造業", "電子部品");
+			manufacturingNames[22].SetInfo("輸送用機械器具製造業", "輸送機械");
+			manufacturingNames[23].SetInfo("精密機械器具製造業", "精密機械");
+			manufacturingNames[24].SetInfo("その他の製造業", "その他");
 			// The loop counter is declared outside the loop. After the loop it equals the number
 			// of industries, 25, and nCount equals 175.
 			int n;
@@ -437,34 +433,34 @@ namespace patmap
 			// Industry n takes the seven consecutive slots 7n to 7n+6. For example, 食料品 (n=1)
 			// fills 7 to 13, and その他 (n=24) fills 168 to 174. The measures keep the same order
 			// inside every group, so the slot of a measure is 7n plus its position.
-			for (n = 0; n < pManufacturingNames.Length; n++)
+			for (n = 0; n < manufacturingNames.Length; n++)
 			{
 				//製造業(2006)　事業所数
-				this._stInfoMapDrawArray[5].m_SubItems[nCount] = pManufacturingNames[n].m_Short + "･事業所数";
+				this._stInfoMapDrawArray[5].m_SubItems[nCount] = manufacturingNames[n].m_Short + "･事業所数";
 				// The short name forms the displayed label, with a measure suffix such as
 				// 食料品･事業所数. The long name starts the explanation, followed by a CRLF line break
 				// and the measure text.
-				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount] = pManufacturingNames[n].m_Long + "\r\nの一般に言う工場、製作所、製造所あるいは加工所の数";
+				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount] = manufacturingNames[n].m_Long + "\r\nの一般に言う工場、製作所、製造所あるいは加工所の数";
 				//製造業(2006)　従業者数[人]
-				this._stInfoMapDrawArray[5].m_SubItems[nCount + 1] = pManufacturingNames[n].m_Short + "･従業者数[人]";
-				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 1] = pManufacturingNames[n].m_Long + "\r\nの個人事業主及び無給家族従業者、常用労働者の数";
+				this._stInfoMapDrawArray[5].m_SubItems[nCount + 1] = manufacturingNames[n].m_Short + "･従業者数[人]";
+				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 1] = manufacturingNames[n].m_Long + "\r\nの個人事業主及び無給家族従業者、常用労働者の数";
 				//製造業(2006)　現金給与総額[百万円]
-				this._stInfoMapDrawArray[5].m_SubItems[nCount + 2] = pManufacturingNames[n].m_Short + "･現金給与総額[百万円]";
-				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 2] = pManufacturingNames[n].m_Long + "\r\nの基本給、賞与等の年間給与支給額";
+				this._stInfoMapDrawArray[5].m_SubItems[nCount + 2] = manufacturingNames[n].m_Short + "･現金給与総額[百万円]";
+				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 2] = manufacturingNames[n].m_Long + "\r\nの基本給、賞与等の年間給与支給額";
 				//製造業(2006)　原材料使用等額[百万円]
-				this._stInfoMapDrawArray[5].m_SubItems[nCount + 3] = pManufacturingNames[n].m_Short + "･原材料使用等額[百万円]";
-				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 3] = pManufacturingNames[n].m_Long + "\r\nの燃料費等も含む年間原材料使用額";
+				this._stInfoMapDrawArray[5].m_SubItems[nCount + 3] = manufacturingNames[n].m_Short + "･原材料使用等額[百万円]";
+				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 3] = manufacturingNames[n].m_Long + "\r\nの燃料費等も含む年間原材料使用額";
 				//製造業(2006)　製造品出荷額等[百万円]
-				this._stInfoMapDrawArray[5].m_SubItems[nCount + 4] = pManufacturingNames[n].m_Short + "･製造品出荷額等[百万円]";
-				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 4] = pManufacturingNames[n].m_Long + "\r\nの製造工程から生じた年間製造品出荷額";
+				this._stInfoMapDrawArray[5].m_SubItems[nCount + 4] = manufacturingNames[n].m_Short + "･製造品出荷額等[百万円]";
+				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 4] = manufacturingNames[n].m_Long + "\r\nの製造工程から生じた年間製造品出荷額";
 				//製造業(2006)　粗付加価値額[百万円]
-				this._stInfoMapDrawArray[5].m_SubItems[nCount + 5] = pManufacturingNames[n].m_Short + "･粗付加価値額[百万円]";
-				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 5] = pManufacturingNames[n].m_Long + "\r\nの年間の製造品生産活動によって新規に付加された価値";
+				this._stInfoMapDrawArray[5].m_SubItems[nCount + 5] = manufacturingNames[n].m_Short + "･粗付加価値額[百万円]";
+				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 5] = manufacturingNames[n].m_Long + "\r\nの年間の製造品生産活動によって新規に付加された価値";
 				//製造業(2006)　有形固定資産年末現在高[百万円]
-				this._stInfoMapDrawArray[5].m_SubItems[nCount + 6] = pManufacturingNames[n].m_Short + "･有形固定資産年末現在高[百万円]";
+				this._stInfoMapDrawArray[5].m_SubItems[nCount + 6] = manufacturingNames[n].m_Short + "･有形固定資産年末現在高[百万円]";
 				// This measure counts only establishments with 30 or more employees. Its coverage
 				// therefore differs from the other six measures of the same industry.
-				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 6] = pManufacturingNames[n].m_Long + "\r\nの従業者30人以上事業所における有形固定資産年末現在高";
+				this._stInfoMapDrawArray[5].m_SubItemsExplain[nCount + 6] = manufacturingNames[n].m_Long + "\r\nの従業者30人以上事業所における有形固定資産年末現在高";
 				// Advances to the first slot of the next industry. This step must match the seven
 				// assignments above; otherwise groups overlap or leave gaps.
 				nCount += 7;

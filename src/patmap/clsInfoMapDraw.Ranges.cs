@@ -1,5 +1,3 @@
-using ExTextBox;
-using Microsoft.Win32;
 using SharpMap;
 using SharpMap.Data.Providers;
 using SharpMap.Layers;
@@ -11,7 +9,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.IO.Ports;
 using System.Windows.Forms;
 
 namespace patmap
@@ -24,13 +21,11 @@ namespace patmap
         //-----------------------------------------------------------------------
         public void DrawMapInfo(int pMainKind, int pSubKind, bool pAllMap)
         {
-            int Kind = 0;
-
             // メインカテゴリ、サブカテゴリから実際にセットするレンジのテーブル位置を選択
-            Kind = ConvTableIndex(pMainKind, pSubKind);
+            int Kind = ConvTableIndex(pMainKind, pSubKind);
 
-            string[] szFormatInput = new string[m_stTable[Kind].m_Range.Length];
-            Color[] ucColorInput = new Color[m_stTable[Kind].m_Range.Length];
+            string[] szFormatInput;
+            Color[] ucColorInput;
 
             _stMapRange = new ST_MAP_RANGE[m_stTable[Kind].m_Range.Length];
 
@@ -38,7 +33,7 @@ namespace patmap
             // SQLite読み込みのSQL文生成
             MakeSqlFormatAndMapColor(m_stTable[Kind], out szFormatInput, out ucColorInput);
 
-            List<string> ListCityCode = new List<string>();
+            List<string> ListCityCode;
             string[] szArgs = { "dummy" };
 
             // レンジの数だけ
@@ -63,7 +58,7 @@ namespace patmap
                         // Codes are padded to five digits so that, for example, "1100" becomes
                         // "01100" and matches the padded codes built from the map's F_CODE in
                         // GetAreasStyleWithRangeColor.
-                        var tmp1 = tmp.ToString().PadLeft(5, '0');
+                        var tmp1 = tmp.PadLeft(5, '0');
 
                         // Substring test against the selection string, so a selected code only has
                         // to appear somewhere in it; codes are padded to five digits first so both
@@ -75,7 +70,7 @@ namespace patmap
                 else    // 全国表示
                 {
                     foreach (string tmp in ListCityCode)
-                        _stMapRange[i]._StrSelectCityCode += tmp.ToString().PadLeft(5, '0') + ",";
+                        _stMapRange[i]._StrSelectCityCode += tmp.PadLeft(5, '0') + ",";
                 }
 
             } // for (int i =
@@ -85,9 +80,8 @@ namespace patmap
         //-----------------------------------------------------------------------
         // カテゴリからテーブル位置を選択
         //-----------------------------------------------------------------------
-        public int ConvTableIndex(int pMain, int Sub)
+        public int ConvTableIndex(int pMain, int pSub)
         {
-            int ret = 0;
             int buff = 0;
 
             // The table is laid out as every sub item of main category 0, then those of category
@@ -95,9 +89,7 @@ namespace patmap
             for (int i = 0; i < pMain; i++)
                 buff += _stInfoMapDrawArray[i].m_SubItems.Length;
 
-            ret = buff + Sub;
-
-            return ret;
+            return buff + pSub;
 
         }   // ConvTableIndex()
 
@@ -121,7 +113,7 @@ namespace patmap
                             pTable.m_TableName, pTable.m_ColName, pTable.m_Range[i].m_Min);
                     else // 小数点型の場合(1万で割った値で処理されている)
                         pFormat[i] = string.Format("SELECT CITY_CODE FROM {0} where cast({1} as REAL) >= {2}",
-                            pTable.m_TableName, pTable.m_ColName, (double)pTable.m_Range[i].m_Min / (double)pTable.m_Range[i].m_DivNum);
+                            pTable.m_TableName, pTable.m_ColName, (double)pTable.m_Range[i].m_Min / pTable.m_Range[i].m_DivNum);
                 }
                 // 途中あるいは最後
                 else if (pTable.m_Range[i].m_Special == 0)
@@ -132,7 +124,7 @@ namespace patmap
                             pTable.m_TableName, pTable.m_ColName, pTable.m_Range[i].m_Min, pTable.m_Range[i].m_Max);
                     else // 小数点型の場合(1万で割った値で処理されている)
                         pFormat[i] = string.Format("SELECT CITY_CODE FROM {0} where cast({1} as REAL) Between {2} And {3}",
-                            pTable.m_TableName, pTable.m_ColName, (double)pTable.m_Range[i].m_Min / (double)pTable.m_Range[i].m_DivNum, (double)pTable.m_Range[i].m_Max / (double)pTable.m_Range[i].m_DivNum);
+                            pTable.m_TableName, pTable.m_ColName, (double)pTable.m_Range[i].m_Min / pTable.m_Range[i].m_DivNum, (double)pTable.m_Range[i].m_Max / pTable.m_Range[i].m_DivNum);
                 }
                 // 最初か最後
                 else if (pTable.m_Range[i].m_Special == 2)
@@ -143,7 +135,7 @@ namespace patmap
                             pTable.m_TableName, pTable.m_ColName, pTable.m_Range[i].m_Max);
                     else // 小数点型の場合(1万で割った値で処理されている)
                         pFormat[i] = string.Format("SELECT CITY_CODE FROM {0} where cast({1} as REAL) <= {2}",
-                            pTable.m_TableName, pTable.m_ColName, (double)pTable.m_Range[i].m_Max / (double)pTable.m_Range[i].m_DivNum);
+                            pTable.m_TableName, pTable.m_ColName, (double)pTable.m_Range[i].m_Max / pTable.m_Range[i].m_DivNum);
                 }
                 // 例外文字列
                 else
@@ -172,7 +164,7 @@ namespace patmap
 
             ////////////////////////////
             // %Ｆコードから単一スコープ判断
-            string szCityCode = ((DataRow)row)["F_CODE"].ToString().PadLeft(5, '0');
+            string szCityCode = row["F_CODE"].ToString().PadLeft(5, '0');
 
             // Collapses every code starting "131" to one shared code when the main form is in its
             // Tokyo city mode, so those areas all match whatever range holds "13100" and are
